@@ -1,0 +1,17 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using UnityEngine.Bindings;
+using UnityEngine.Scripting;
+
+namespace UnityEngine.Infinity
+{
+	[NativeHeader("Modules/Infinity/Public/InfinityRuntimeData.h")]
+	internal readonly struct IMainRuntimeModule
+	{
+		private readonly IntPtr m_data;
+		[MarshalAs (UnmanagedType.U1)] private readonly bool m_detached;
+
+		internal bool IsValid() { return m_data != IntPtr.Zero; }
+	}
+}

@@ -1,0 +1,48 @@
+using System;
+using UnityEngine;
+
+namespace UnityEngine.OpenHarmony
+{
+	public struct OpenHarmonyMemorySnapshot
+	{
+		private static OpenHarmonyJSClass memorySnapshotManagerClass = null!;
+		private static Action? memoryHandler = null;
+		private static bool active = true;
+		private const int defaultTimeOut = 5000;
+
+		// Subscribe the handler to trigger it when the app is going to capture memory snapshot (invoked when app is going to quit or to switch scene)
+		//
+		// sceneSwitchCallbackOnQuit:
+		// <memoryTrackingAPI> called when the user saved the memory snapshot file.
+		// sceneSwitchCallbackTimeout is the max duration before the app really quit or switch scene.
+		public static void SubscribeHandler(Action sceneSwitchCallbackOnQuit, int sceneSwitchCallbackTimeout = defaultTimeOut)
+		{			
+		}
+		
+		// Unsubscribe the handler, which means stop invoking the handler when the app is going to capture memory snapshot
+		// subscription on the native side is still working
+		public static void UnsubscribeHandler()
+		{
+		}
+
+		// set the total snapshot ability active or deactive
+		// works for both pre-registered manually captures and automatic captures
+		public static void SetAbilityActive(bool state)
+		{
+		}
+
+		// trigger manually
+		public static void CaptureMemorySnapshot()
+		{
+		}
+
+		// invoked when app is going to capture memory snapshot
+		private static void CaptureMemorySnapshotHandler()
+		{			
+			if (!active || memoryHandler == null)
+				return;
+			
+			memoryHandler();
+		}
+	}
+}
