@@ -1,0 +1,57 @@
+// The host's part for the game (what the Unity player does): points Application.dataPath at the game's Assets,
+// creates a GameObject with GrayGame and plays an input script at 60 frames a second, one line a step:
+// keys held and seconds ("W 2.5", "W+LeftShift 1", "E", "wait 3"), or "restart" to quit and start the game again.
+// After each step it prints what the player would see.
+using System;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using DeadYet;
+using UnityEngine;
+
+const float Frame = 1f / 60f;
+
+string root = AppContext.BaseDirectory;
+while (!Directory.Exists(Path.Combine(root, "001_game"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
+Application.dataPath = Path.Combine(root, "001_game", "src", "game", "Assets");
+// One folder of saved settings for this tour, kept across its restarts.
+Application.persistentDataPath = args.Length > 2 ? args[2] : Path.Combine(Path.GetTempPath(), "DeadYet-play-" + Environment.ProcessId);
+
+string[] lines = File.ReadAllLines(args[0]);
+int from = args.Length > 1 ? int.Parse(args[1]) : 0;
+
+var game = new GameObject("GrayGame").AddComponent<GrayGame>();
+Print("start", game);
+
+for (int i = from; i < lines.Length; i++)
+{
+    string line = lines[i].Trim();
+    if (line.Length == 0 || line.StartsWith("#")) continue;
+    if (line == "restart")
+    {
+        Console.WriteLine("[restart]");
+        Process.Start(Environment.ProcessPath, new[] { args[0], (i + 1).ToString(), Application.persistentDataPath }).WaitForExit();
+        return;
+    }
+    string[] parts = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+    KeyCode[] keys = parts[0] == "wait" ? new KeyCode[0] : parts[0].Split('+').Select(Enum.Parse<KeyCode>).ToArray();
+    float seconds = parts.Length > 1 ? float.Parse(parts[1], CultureInfo.InvariantCulture) : Frame;
+    foreach (var k in keys) Input.SetKey(k, true);
+    for (int f = 0; f < Math.Max(1, (int)Math.Round(seconds / Frame)); f++) PlayerLoop.Tick(Frame);
+    foreach (var k in keys) Input.SetKey(k, false);
+    PlayerLoop.Tick(Frame);
+    Print(line, game);
+}
+
+static void Print(string step, GrayGame g)
+{
+    var p = g.player;
+    var quests = g.state.quests.Select(q => q.id + " " + (q.finished ? "finished" : q.failed ? "failed" : q.steps.Count(s => s.done) + "/" + q.steps.Count));
+    Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "[{0}] pos ({1:F2}, {2:F2}, {3:F2}) stamina {4:F1} soups {5} mode {6}",
+        step, p.docX, p.docY, p.docZ, p.stamina, p.soups, g.vehicle.mode));
+    Console.WriteLine("  hud: hint \"" + g.hud.hint + "\" subtitle \"" + g.hud.subtitle + "\" toast \"" + g.hud.toast + "\"");
+    Console.WriteLine("  flags: " + string.Join(", ", g.state.flags) + " | quests: " + string.Join(", ", quests)
+        + " | inventory: " + string.Join(", ", g.state.inv.Select(kv => kv.Key + " x" + kv.Value)));
+    Console.WriteLine("  settings: volume " + GraySettings.volume + " quality " + GraySettings.QualityName());
+}
