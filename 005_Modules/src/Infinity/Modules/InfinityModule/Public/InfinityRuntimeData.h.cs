@@ -16,6 +16,9 @@ internal readonly partial struct IRendererRuntimeModule
         return m_data != IntPtr.Zero;
     }
 
+    // m_data points at the native renderer module, laid out as IRendererModule.
+    internal unsafe InfinityRenderMode renderMode => ((IRendererModule*)m_data)->renderMode;
+
     internal bool UsePackedMesh { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => renderMode != InfinityRenderMode.Mesh; }
 }
 }

@@ -135,4 +135,110 @@ namespace UnityEngine.Infinity
         ForceFieldCylinder = 2,
         ForceFieldBox = 3,
     }
+
+
+    public enum InfinityGameObjectFilter
+    {
+    }
+
+
+    public enum InfinityGradientStateMode
+    {
+        Color = 0,
+        Gradient = 1,
+        TwoColors = 2,
+        TwoGradients = 3,
+        RandomColor = 4
+    }
+
+
+    public enum InfinityGravitySource
+    {
+    }
+
+
+    public enum InfinityInheritVelocityMode
+    {
+    }
+
+
+    public enum InfinityMeshDistribution
+    {
+    }
+
+
+    public enum InfinityMeshShapeMode
+    {
+    }
+
+
+    public enum InfinityMultiModeValue
+    {
+    }
+
+
+    public enum InfinityNoiseQuality
+    {
+    }
+
+
+    public enum InfinityOverlapAction
+    {
+    }
+
+
+    public enum InfinityRenderMode
+    {
+        Mesh
+    }
+
+
+    public enum InfinityRenderSpace
+    {
+    }
+
+
+    public enum InfinityRingBufferMode
+    {
+    }
+
+
+    public enum InfinityScalingMode
+    {
+    }
+
+
+    public enum InfinityShapeType
+    {
+    }
+
+
+    public enum InfinitySimulationSpace
+    {
+    }
+
+
+    public enum InfinityStopAction
+    {
+    }
+
+
+    public enum InfinityTextureChannel
+    {
+    }
+
+
+    public enum InfinityTrailMode
+    {
+    }
+
+
+    public enum InfinityTrailTextureMode
+    {
+    }
+
+
+    public enum InfinityVertexStream
+    {
+    }
 }
