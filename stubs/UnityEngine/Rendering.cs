@@ -122,8 +122,26 @@ namespace UnityEngine
 
     public class Texture2D : Texture
     {
+        internal byte[] rgba; // CPU copy of the pixels, 4 bytes each; none for an imported asset
+
         private Texture2D() { }
-        public Texture2D(int width, int height) { this.width = width; this.height = height; }
+        public Texture2D(int width, int height) : this(width, height, new byte[width * height * 4]) { }
+
+        internal Texture2D(int width, int height, byte[] rgba)
+        {
+            this.width = width;
+            this.height = height;
+            this.rgba = rgba;
+        }
+
+        public bool isReadable { get { return rgba != null; } }
+
+        public byte[] EncodeToJPG(int quality)
+        {
+            var stream = new System.IO.MemoryStream();
+            new StbImageWriteSharp.ImageWriter().WriteJpg(rgba, width, height, StbImageWriteSharp.ColorComponents.RedGreenBlueAlpha, stream, quality);
+            return stream.ToArray();
+        }
     }
 
     public enum FogMode { Linear = 1, Exponential = 2, ExponentialSquared = 3 }

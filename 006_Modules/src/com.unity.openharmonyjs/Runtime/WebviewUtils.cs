@@ -43,6 +43,14 @@ namespace UnityEngine.OpenHarmony
 
         private static Dictionary<int, WebviewInfo> _webviewInfos = new Dictionary<int, WebviewInfo>();
         private static Dictionary<int, Webview> _webviews = new Dictionary<int, Webview>();
+        private static OpenHarmonyJSObject _webviewManager;
+
+        static Webview()
+        {
+            _webviewManager = new OpenHarmonyJSObject("WebviewManager");
+            _webviewManager.Call("RegisterCallbacks", new OpenHarmonyJSCallback(WebviewStateCallback),
+                new OpenHarmonyJSCallback(WebviewEventCallback), new OpenHarmonyJSCallback(WebviewReceiveMessageCallback));
+        }
 
         private enum WebviewState // 与 ETS 侧保持一致
         {
@@ -254,6 +262,7 @@ namespace UnityEngine.OpenHarmony
 
         public static void PostMessageToJavaScript(string messageType, string messageData)
         {
+            _webviewManager.Call("PostMessageToJavaScript", messageType, messageData);
         }
 
 #endregion
@@ -279,6 +288,7 @@ namespace UnityEngine.OpenHarmony
                 webviewInfos = _webviewInfos.Values.ToList(),
             };
             var args = WrapperJsonStringStrip(JsonUtility.ToJson(infoList));
+            _webviewManager.Call("SyncWebviewInfo", args);
             State = WebviewState.Loading;
             isInfoDirty = false;
         }
@@ -342,6 +352,7 @@ namespace UnityEngine.OpenHarmony
 
             public void Execute()
             {
+                _webviewManager.Call(_funcName, _parameters);
             }
         }
 

@@ -266,7 +266,7 @@ namespace UnityEngine
         static FieldType[] JSTypedArrayToCSharpArray<FieldType>(IntPtr arrayBuffer, ulong length, int itemSize, ulong byteOffet)
         {
             var bytes = new byte[(int)length * itemSize];
-            Marshal.Copy(arrayBuffer, bytes, (int)byteOffet, bytes.Length);
+            Marshal.Copy(arrayBuffer + (int)byteOffet, bytes, 0, bytes.Length);
             var arr = new FieldType[length];
             Buffer.BlockCopy(bytes, 0, arr, 0, bytes.Length);
 

@@ -145,6 +145,11 @@ namespace UnityEngine.OpenHarmony
         private static OpenHarmonyJSObject m_GalleryManagerObj = null!;
         static private bool imagesSelectorOpen = false;
 
+        static Gallery()
+        {
+            m_GalleryManagerObj = new OpenHarmonyJSObject("GalleryManager");
+        }
+
         /// <summary>
         /// This function opens images selector.
         /// </summary>
@@ -163,6 +168,9 @@ namespace UnityEngine.OpenHarmony
             }
 
             GalleryCallbacks.gallerySelectImages += gallerySelectCallback;                
+            imagesSelectorOpen = true;
+            gallerySelectImagesCallback ??= new OpenHarmonyJSCallback(GalleryCallbacks.OnGallerySelectImages);
+            m_GalleryManagerObj.Call("OpenImagesSelector", gallerySelectImagesCallback, maxPhotoSelectNumber, isPhotoTakingSupported, width, height);
             return;
         }
 
@@ -190,6 +198,8 @@ namespace UnityEngine.OpenHarmony
                 if (path != null)
                     paths.Add(path);
             }
+            gallerySaveImagesCallback ??= new OpenHarmonyJSCallback(GalleryCallbacks.OnGallerySaveImages);
+            m_GalleryManagerObj.Call("SaveImages", gallerySaveImagesCallback, paths.ToArray());
 
         }
 
@@ -204,7 +214,8 @@ namespace UnityEngine.OpenHarmony
             GalleryCallbacks.gallerySaveImage += gallerySaveCallback;
 
             var path = SaveTextureToFile(texture);
-            
+            gallerySaveImageCallback ??= new OpenHarmonyJSCallback(GalleryCallbacks.OnGallerySaveImage);
+            m_GalleryManagerObj.Call("SaveImage", gallerySaveImageCallback, path);
             return;
         }
 

@@ -89,7 +89,7 @@ namespace UnityEngine.OpenHarmony
 			if (permission == null)
 				return;
 			
-			return;
+			OpenHarmonyPermissionAPI.CheckUserAuthorizedPermission(permission, onPermissionAuthorized, onPermissionUnauthorized);
 		}
 		
 		public static bool HasUserAuthorizedPermission(string permission)
@@ -131,7 +131,9 @@ namespace UnityEngine.OpenHarmony
 			if (permissions == null || permissions.Length == 0)
 				return;
 			
-			return;
+			System.Action<string> granted = callbacks == null ? null : callbacks.onPermissionGranted;
+			System.Action<string> denied = callbacks == null ? null : callbacks.onPermissionDenied;
+			OpenHarmonyPermissionAPI.RequestUserPermissions(permissions, granted, denied);
 		}
 	}
 }
