@@ -108,7 +108,7 @@ namespace UnityEngine
         private const int Initialized = 1, Loaded = 3;
 
         /// <summary>A webview on the device: its layout, page and the control calls it ran.</summary>
-        internal sealed class DeviceWebview
+        public sealed class DeviceWebview
         {
             public int x, y, w, h;
             public bool visible;
@@ -116,7 +116,8 @@ namespace UnityEngine
             public readonly List<string> calls = new List<string>();
         }
 
-        internal static readonly Dictionary<int, DeviceWebview> Webviews = new Dictionary<int, DeviceWebview>();
+        /// <summary>The webviews on the device by index, for the host to look at.</summary>
+        public static readonly Dictionary<int, DeviceWebview> Webviews = new Dictionary<int, DeviceWebview>();
         private static IntPtr _stateCallback, _eventCallback, _messageCallback;
 
         private static void State(int index, int state) { PostCall(_stateCallback, CreateInt(index), CreateInt(state)); }
