@@ -105,13 +105,11 @@ namespace UnityEngine
         public void SetFloat(string name, float value) { _props[name] = value; }
         public float GetFloat(string name) { return Get<float>(name); }
         public void SetInt(string name, int value) { _props[name] = (float)value; }
-        public int GetInt(string name) { return (int)Get<float>(name); }
         public void SetTexture(string name, Texture value) { _props[name] = value; }
         public Texture GetTexture(string name) { return Get<Texture>(name); }
         public void EnableKeyword(string keyword) { _keywords.Add(keyword); }
         public bool IsKeywordEnabled(string keyword) { return _keywords.Contains(keyword); }
         public void SetOverrideTag(string tag, string value) { _tags[tag] = value; }
-        public string GetTag(string tag, bool searchFallbacks) { return _tags.TryGetValue(tag, out var v) ? v : ""; }
     }
 
     public class Texture : Object
