@@ -5,22 +5,21 @@ namespace DeadYet
 {
     public static class GrayMath
     {
-        /// <summary>z of a ground polyline (points of y, z) at y; held level past its ends.</summary>
+        /// <summary>z of a ground polyline (points of y, z, in order along it) at y; held level past its ends.</summary>
         public static float InterpPoly(List<GrayboxData.PolyPt> poly, float y)
         {
             if (poly == null || poly.Count == 0) return 0f;
-            var pts = new List<GrayboxData.PolyPt>(poly);
-            pts.Sort((a, b) => a.y.CompareTo(b.y));
-            if (y <= pts[0].y) return pts[0].z;
-            for (int i = 0; i < pts.Count - 1; i++)
+            GrayboxData.PolyPt lo = poly[0], hi = poly[0];
+            for (int i = 1; i < poly.Count; i++)
             {
-                var p0 = pts[i];
-                var p1 = pts[i + 1];
-                if (y > p1.y) continue;
+                GrayboxData.PolyPt p0 = poly[i - 1], p1 = poly[i];
+                if (p1.y < lo.y) lo = p1;
+                if (p1.y > hi.y) hi = p1;
                 float span = p1.y - p0.y;
-                return span < 0.0001f ? p1.z : Lerp(p0.z, p1.z, (y - p0.y) / span);
+                if (Math.Abs(span) > 0.0001f && (y - p0.y) / span >= 0f && (y - p0.y) / span <= 1f)
+                    return Lerp(p0.z, p1.z, (y - p0.y) / span);
             }
-            return pts[pts.Count - 1].z;
+            return y <= lo.y ? lo.z : hi.z;
         }
 
         /// <summary>Seeded generator of floats in [0, 1) (mulberry32).</summary>
