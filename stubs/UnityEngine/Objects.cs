@@ -98,11 +98,15 @@ namespace UnityEngine
             return scene.FirstOrDefault(g => g.name == name && g.activeInHierarchy);
         }
 
+        // the engine's built-in assets, shared by every primitive
+        private static readonly Mesh CubeMesh = Mesh.Box(), PlaneMesh = Mesh.Quad(10f);
+        private static readonly Material DefaultMaterial = new Material(Shader.Find("Standard")) { name = "Default-Material" };
+
         public static GameObject CreatePrimitive(PrimitiveType type)
         {
             var go = new GameObject(type.ToString());
-            go.AddComponent<MeshFilter>().sharedMesh = type == PrimitiveType.Cube ? Mesh.Box() : Mesh.Quad(10f);
-            go.AddComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Standard")) { name = "Default-Material" };
+            go.AddComponent<MeshFilter>().sharedMesh = type == PrimitiveType.Cube ? CubeMesh : PlaneMesh;
+            go.AddComponent<MeshRenderer>().sharedMaterial = DefaultMaterial;
             if (type == PrimitiveType.Cube) go.AddComponent<BoxCollider>();
             else go.AddComponent<MeshCollider>();
             return go;

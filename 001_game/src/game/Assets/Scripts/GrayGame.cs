@@ -80,10 +80,13 @@ namespace DeadYet
         private void Gather(DocV3 p)
         {
             GrayResources.Point best = null;
+            float bestDistance = float.MaxValue;
             foreach (var g in resources.points)
             {
-                if (state.gathered.Contains(g.id) || Distance(p, g.x, g.y) > g.radius) continue;
-                if (best == null || Distance(p, g.x, g.y) < Distance(p, best.x, best.y)) best = g;
+                float d = Distance(p, g.x, g.y);
+                if (state.gathered.Contains(g.id) || d > g.radius || d >= bestDistance) continue;
+                best = g;
+                bestDistance = d;
             }
             if (best == null) return;
             state.gathered.Add(best.id);
