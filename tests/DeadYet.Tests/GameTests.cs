@@ -90,11 +90,9 @@ namespace DeadYet.Tests
             Host.Run(1f);
             Input.SetAxis("LookX", 0f);
             Assert.Equal(yaw + 110f, p.yawDeg, 2);
-            Cursor.lockState = CursorLockMode.Locked;
             Input.SetAxis("Mouse Y", -100f);
             Host.Run(Host.Frame);
             Input.SetAxis("Mouse Y", 0f);
-            Cursor.lockState = CursorLockMode.None;
             Assert.Equal(85f, p.pitchDeg);
 
             Transform cam = GameObject.Find("Main Camera").transform;
@@ -111,10 +109,11 @@ namespace DeadYet.Tests
             var p = Host.Start().player;
             p.stamina = 30f;
             Host.Press(KeyCode.Q);
-            Assert.Equal(30f, p.stamina);
-            p.soups = 1;
+            Assert.Equal((100f, GrayGame.StartingSoups - 1), (p.stamina, p.soups));
+            for (int i = 1; i < GrayGame.StartingSoups; i++) Host.Press(KeyCode.Q);
+            p.stamina = 30f;
             Host.Press(KeyCode.Q);
-            Assert.Equal((100f, 0), (p.stamina, p.soups));
+            Assert.Equal((30f, 0), (p.stamina, p.soups));
             p.stamina = 10f;
             p.Refill();
             Assert.Equal(100f, p.stamina);

@@ -19,6 +19,7 @@ namespace DeadYet.Tests
         public static void Reset()
         {
             PlayerLoop.Clear();
+            Cursor.lockState = CursorLockMode.None;
             Application.dataPath = Path.Combine(Root, "001_game", "src", "game", "Assets");
             Application.persistentDataPath = NewDir();
         }

@@ -11,6 +11,8 @@ namespace DeadYet
     {
         /// <summary>How near the dock the player must stand to board.</summary>
         public const float DockReach = 2.5f;
+        /// <summary>The soups the player sets out with (the player's inspector value in a scene).</summary>
+        public const int StartingSoups = 3;
 
         public GrayboxData data;
         public GrayResources resources;
@@ -25,6 +27,7 @@ namespace DeadYet
         private void Awake()
         {
             GraySettings.ApplyAll();
+            Cursor.lockState = CursorLockMode.Locked;   // mouse look reads the mouse only while locked
             string dir = Application.streamingAssetsPath;
             data = GrayboxData.Load(Path.Combine(dir, "graybox.json"));
             resources = GrayResources.Load(Path.Combine(dir, "resources.json"));
@@ -41,6 +44,7 @@ namespace DeadYet
             player.AttachCamera(cam);
             player.PlaceAt(data.spawn, data.spawnFacing);
             player.controllable = true;
+            player.soups = StartingSoups;
 
             hud = new GrayHud();
             triggers = new GrayTriggerSystem(data.triggers);
