@@ -149,7 +149,7 @@ namespace DeadYet
                 r.sharedMaterial = GrayMaterials.Get("wood");
                 // 匾额平面（ApplyGate 同款）
                 AttachQuad(go.transform, "Plaque", GrayMaterials.Get("plaque"),
-                    GrayCoords.ToUnity(-82f, -20.65f, 0.75f), new Vector2(5f, 1.8f));
+                    GrayCoords.ToUnity(-82f, -20.65f, 0.75f) - go.transform.localPosition, new Vector2(5f, 1.8f));
                 Debug.Log("[DeadYet] 63 B3 牌坊：已替换灰盒（" + arch.name + "）");
             }
             return stone != null || arch != null;

@@ -52,16 +52,18 @@ namespace DeadYet.Tests
             p.stamina = 50f;
             Host.Hold(1f, KeyCode.UpArrow, KeyCode.LeftShift);
             Assert.Equal(-51.4f, p.docY, 2);
-            Assert.Equal(41f, p.stamina, 2);
+            Assert.Equal(41.07f, p.stamina, 2);        // 41, and the released frame's regen
             p.regenPaused = true;
             Host.Hold(1f, KeyCode.W);
-            Assert.Equal(41f, p.stamina, 2);
+            Assert.Equal(41.07f, p.stamina, 2);
             p.regenPaused = false;
             Input.SetAxis("Vertical", 1f);
             Host.Run(1f);
             Input.SetAxis("Vertical", 0f);
-            Assert.Equal(45f, p.stamina, 2);
+            Assert.Equal(45.07f, p.stamina, 2);
             Assert.Equal(-58.2f, p.docY, 2);
+            Host.Run(1f);                               // standing still regenerates too
+            Assert.Equal(49.07f, p.stamina, 2);
         }
 
         [Fact]
@@ -75,6 +77,9 @@ namespace DeadYet.Tests
             Assert.True(p.docY < -67f);
             Assert.Equal(0f, p.jumpOff);
             Assert.Equal(-1.6f, p.docZ, 4);            // down on the river
+            Host.Press(KeyCode.Space);                 // a hop from standing still
+            Host.Run(0.25f);
+            Assert.True(p.docZ > -1.1f);
         }
 
         [Fact]
@@ -113,7 +118,8 @@ namespace DeadYet.Tests
             for (int i = 1; i < GrayGame.StartingSoups; i++) Host.Press(KeyCode.Q);
             p.stamina = 30f;
             Host.Press(KeyCode.Q);
-            Assert.Equal((30f, 0), (p.stamina, p.soups));
+            Assert.Equal(0, p.soups);
+            Assert.Equal(30.13f, p.stamina, 2);        // two idle frames' regen, no soup
             p.stamina = 10f;
             p.Refill();
             Assert.Equal(100f, p.stamina);
@@ -184,8 +190,9 @@ namespace DeadYet.Tests
             Assert.False(p.controllable);
             Host.Hold(0.5f, KeyCode.D);
             Assert.Equal(-5f, p.docX, 2);
-            Host.Run(3f);                               // straight through the first eddy
-            Assert.Equal(88f, p.stamina);
+            Host.Run(2.5f);                             // straight through the first eddy
+            Assert.Equal(("boat", 88f), (g.vehicle.mode, p.stamina));
+            Host.Run(1f);
             Assert.Equal("walk", g.vehicle.mode);
             Assert.True(p.controllable);
             Assert.Equal((-2f, -92.5f, -1f), (p.docX, p.docY, p.docZ));
@@ -264,6 +271,8 @@ namespace DeadYet.Tests
             var g = Host.Start();
             Assert.NotNull(GameObject.Find("SM_HQ_Station_01"));
             Assert.Null(GameObject.Find("STN_ROOF"));                   // hidden, not deleted
+            Transform arch = GameObject.Find("SM_CH_Arch_01").transform;   // its plaque where the temple's plaque stands
+            Assert.True((arch.GetChild(0).position - GrayCoords.ToUnity(-82f, -20.65f, 0.75f)).magnitude < 0.01f);
             Assert.Contains("STN_POST_A", g.scene.collidersById.Keys);
             Assert.Same(GrayMaterials.Get(GrayMaterials.Stone), GameObject.Find("BLK_GATE_L").GetComponent<MeshRenderer>().sharedMaterial);
             Assert.Same(GrayArt.Load("SM_GM_Gate_01"), GrayArt.Load("SM_GM_Gate_01"));

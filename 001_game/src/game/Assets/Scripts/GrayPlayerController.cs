@@ -202,6 +202,8 @@ namespace DeadYet
             if (Mathf.Abs(ix) < 0.01f && Mathf.Abs(iz) < 0.01f)
             {
                 moving = false;
+                if (!regenPaused) stamina = Mathf.Clamp(stamina + regen * Time.deltaTime, 0f, 100f);
+                docZ = world.GroundHeight(docX, docY) + jumpOff;
                 return;
             }
 
