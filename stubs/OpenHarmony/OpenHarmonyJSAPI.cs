@@ -96,13 +96,13 @@ namespace UnityEngine
         public static int GetArrayLength(IntPtr v) { return Expect<JSArray>(v, "array").items.Count; }
         public static IntPtr GetArrayElement(IntPtr v, int index) { var a = Expect<JSArray>(v, "array"); return index < a.items.Count ? a.items[index] : IntPtr.Zero; }
 
-        /// <summary>The typed array's type, length (elements), element size and byte offset; returns its buffer's data.</summary>
-        public static IntPtr GetTypedArrayInfo(IntPtr v, ref int type, ref ulong length, ref int itemSize, ref ulong byteOffset)
+        /// <summary>The typed array's type, byte length, element count and byte offset; returns its buffer's data.</summary>
+        public static IntPtr GetTypedArrayInfo(IntPtr v, ref int type, ref ulong byteLength, ref int elementCount, ref ulong byteOffset)
         {
             var t = Expect<JSTypedArray>(v, "typedarray");
             type = t.type;
-            length = (ulong)t.length;
-            itemSize = ElementSize[t.type];
+            byteLength = (ulong)(t.length * ElementSize[t.type]);
+            elementCount = t.length;
             byteOffset = (ulong)t.byteOffset;
             return t.buffer.Ptr;
         }

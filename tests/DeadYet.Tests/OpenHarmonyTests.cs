@@ -30,12 +30,13 @@ namespace DeadYet.Tests
         [Fact]
         public void Helper_Arrays_BothWays()
         {
-            Assert.Equal(new[] { 1.0, 2.0, 3.0 }, ToCS(typeof(int[]), ToJS(new[] { 1, 2, 3 })));     // JS numbers come back as doubles
-            Assert.Equal(new[] { 200.0, 7.0 }, ToCS(typeof(byte[]), ToJS(new byte[] { 200, 7 })));
-            Assert.Equal(new[] { 0.5 }, ToCS(typeof(float[]), ToJS(new[] { 0.5f })));
+            Assert.Equal(new[] { 1, 2, 3 }, ToCS(typeof(int[]), ToJS(new[] { 1, 2, 3 })));         // JS numbers as the asked type
+            Assert.Equal(new byte[] { 200, 7 }, ToCS(typeof(byte[]), ToJS(new byte[] { 200, 7 })));
+            Assert.Equal(new[] { 0.5f }, ToCS(typeof(float[]), ToJS(new[] { 0.5f })));
+            Assert.Equal(new[] { 0.5 }, ToCS(typeof(double[]), ToJS(new[] { 0.5f })));
             Assert.Equal(new[] { true, false }, ToCS(typeof(bool[]), ToJS(new[] { true, false })));
             Assert.Equal(new[] { long.MinValue, 5L }, ToCS(typeof(long[]), ToJS(new[] { long.MinValue, 5L })));
-            Assert.Equal(new[] { "a", "b" }, ToCS(typeof(char[]), ToJS(new[] { 'a', 'b' })));
+            Assert.Equal(new[] { 'a', 'b' }, ToCS(typeof(char[]), ToJS(new[] { 'a', 'b' })));
             Assert.Equal(new[] { "x", "" }, ToCS(typeof(string[]), ToJS(new[] { "x", "" })));
             var objects = new[] { new OpenHarmonyJSObject(JS.CreateObject()), new OpenHarmonyJSObject(JS.CreateObject()) };
             var back = (OpenHarmonyJSObject[])ToCS(typeof(OpenHarmonyJSObject[]), ToJS(objects));
@@ -136,11 +137,18 @@ namespace DeadYet.Tests
             Assert.True(File.Exists(saved));
             Assert.Equal(OpenHarmonyDevice.galleryFolder, Path.GetDirectoryName(saved));
 
-            List<string> many = null;
+            List<string> many = null, more = null;
             Gallery.SaveImages(p => many = p, new List<Texture2D> { new Texture2D(2, 2), new Texture2D(2, 2) });
+            Gallery.SaveImages(p => more = p, new List<Texture2D> { new Texture2D(2, 2) });
             OpenHarmonyDevice.RunPending();
-            Assert.Equal(2, many.Count);
-            Assert.All(many, p => Assert.True(File.Exists(p)));
+            Assert.Equal((2, 1), (many.Count, more.Count));         // each request its own reply
+            Assert.All(many.Concat(more), p => Assert.True(File.Exists(p)));
+
+            string first = null, second = null;
+            Gallery.SaveImage(p => first = p, new Texture2D(4, 2));
+            Gallery.SaveImage(p => second = p, new Texture2D(4, 2));
+            OpenHarmonyDevice.RunPending();
+            Assert.True(File.Exists(first) && File.Exists(second) && first != second);
 
             bool called = false;
             Gallery.SaveImages(p => called = true, new List<Texture2D>());

@@ -62,7 +62,18 @@ namespace UnityEngine
             else if (objType == typeof(OpenHarmonyJSArrayBuffer))
                 csValue = new OpenHarmonyJSArrayBuffer(jsValue);
             else if (typeof(Array).IsAssignableFrom(objType))
+            {
                 csValue = ConvertToCSharpArray(jsValue);
+                var eleType = objType.GetElementType();
+                if (csValue is Array arr && eleType != null && !objType.IsInstanceOfType(arr) && OpenHarmonyJSAPI.IsArray(jsValue))
+                {
+                    // a plain JS array comes as its first element's type; convert each element to the requested one
+                    var typed = Array.CreateInstance(eleType, arr.Length);
+                    for (var i = 0; i < arr.Length; i++)
+                        typed.SetValue(ConvertToCSharpValue(eleType, OpenHarmonyJSAPI.GetArrayElement(jsValue, i)), i);
+                    csValue = typed;
+                }
+            }
             else
             {
                 throw new Exception("OpenHarmonyJSHelper ConvertToCSharpValue Failed! Unknown argument type '" + objType + "'");
@@ -263,11 +274,11 @@ namespace UnityEngine
 
             return arr;
         }
-        static FieldType[] JSTypedArrayToCSharpArray<FieldType>(IntPtr arrayBuffer, ulong length, int itemSize, ulong byteOffet)
+        static FieldType[] JSTypedArrayToCSharpArray<FieldType>(IntPtr arrayBuffer, ulong byteLength, int elementCount, ulong byteOffet)
         {
-            var bytes = new byte[(int)length * itemSize];
+            var bytes = new byte[(int)byteLength];
             Marshal.Copy(arrayBuffer + (int)byteOffet, bytes, 0, bytes.Length);
-            var arr = new FieldType[length];
+            var arr = new FieldType[elementCount];
             Buffer.BlockCopy(bytes, 0, arr, 0, bytes.Length);
 
             return arr;

@@ -88,8 +88,10 @@ namespace UnityEngine.OpenHarmony
                     }
                 }
 
-                var callbacks = gallerySaveImages;
-                gallerySaveImages = null;
+                // each reply answers the oldest request still waiting
+                var waiting = gallerySaveImages.GetInvocationList();
+                var callbacks = (Action<List<string>>)waiting[0];
+                gallerySaveImages = (Action<List<string>>?)Delegate.Combine(waiting[1..]);
                 callbacks(paths);
 
                 return true;
@@ -100,8 +102,10 @@ namespace UnityEngine.OpenHarmony
                 if (gallerySaveImage == null)
                     return null;
 
-                var callback = gallerySaveImage;
-                gallerySaveImage = null;
+                // each reply answers the oldest request still waiting
+                var waiting = gallerySaveImage.GetInvocationList();
+                var callback = (Action<string>)waiting[0];
+                gallerySaveImage = (Action<string>?)Delegate.Combine(waiting[1..]);
                 if (args[0].As<int>() != (int)GalleryOperationResult.Success)
                 {
                     Debug.LogError("Failed to save the image. Error msg: " + args[2].As<string>());
