@@ -60,7 +60,7 @@ namespace DeadYet
             AttachQuad(go.transform, "Banner_R", cloth,
                 GrayCoords.ToUnity(6.4f, 23f, 3.3f), new Vector2(0.9f, 3.4f));
 
-            Debug.Log("[DeadYet] P0-02 鬼门关楼：已替换灰盒 + 匾额/幡布（" + gate.name + "）");
+            Debug.Log("[DeadYet] 鬼门关楼：已替换灰盒 + 匾额/幡布（" + gate.name + "）");
             return true;
         }
 
@@ -130,7 +130,7 @@ namespace DeadYet
                     var r = go.AddComponent<MeshRenderer>();
                     r.sharedMaterial = GrayMaterials.Get("stone");
                 }
-                Debug.Log("[DeadYet] 63 B2 石狮：已替换灰盒（" + stone.name + "）");
+                Debug.Log("[DeadYet] 石狮：已替换灰盒（" + stone.name + "）");
             }
 
             if (arch != null)
@@ -150,7 +150,7 @@ namespace DeadYet
                 // 匾额平面（ApplyGate 同款）
                 AttachQuad(go.transform, "Plaque", GrayMaterials.Get("plaque"),
                     GrayCoords.ToUnity(-82f, -20.65f, 0.75f) - go.transform.localPosition, new Vector2(5f, 1.8f));
-                Debug.Log("[DeadYet] 63 B3 牌坊：已替换灰盒（" + arch.name + "）");
+                Debug.Log("[DeadYet] 牌坊：已替换灰盒（" + arch.name + "）");
             }
             return stone != null || arch != null;
         }
@@ -192,7 +192,7 @@ namespace DeadYet
             return true;
         }
 
-        /// <summary>P1-01 驿站中枢：有 SM_HQ_Station_01 才替换，木构属 wood。</summary>
+        /// <summary>驿站中枢：有 SM_HQ_Station_01 才替换，木构属 wood。</summary>
         public static bool ApplyStation(Transform root, Material mat)
         {
             Mesh station = Load("SM_HQ_Station_01");
@@ -217,11 +217,11 @@ namespace DeadYet
             AttachQuad(go.transform, "Sign", GrayMaterials.Get("sign"),
                 GrayCoords.ToUnity(0.9f, -12.4f, 2.6f), new Vector2(1.6f, 0.8f));
 
-            Debug.Log("[DeadYet] P1-01 驿站：已替换灰盒（" + station.name + "）");
+            Debug.Log("[DeadYet] 驿站：已替换灰盒（" + station.name + "）");
             return true;
         }
 
-        /// <summary>P1-03 奈何桥段：挂载奈何桥模型。</summary>
+        /// <summary>奈何桥段：挂载奈何桥模型。</summary>
         public static bool ApplyBridge(Transform root, Material mat)
         {
             Mesh b = Load("SM_NH_Bridge_01");
@@ -232,7 +232,7 @@ namespace DeadYet
             go.AddComponent<MeshFilter>().sharedMesh = b;
             var r = go.AddComponent<MeshRenderer>();
             r.sharedMaterial = mat != null ? mat : GrayboxSceneBuilder.GetLitTemplate();
-            Debug.Log("[DeadYet] P1-03 奈何桥段：已挂载（" + b.name + "）");
+            Debug.Log("[DeadYet] 奈何桥段：已挂载（" + b.name + "）");
             return true;
         }
 
@@ -260,13 +260,13 @@ namespace DeadYet
             return applied;
         }
 
-        /// <summary>P0-04 接引舟。</summary>
+        /// <summary>接引舟。</summary>
         public static Mesh BoatMesh()
         {
             return Load("SM_WC_Boat_01");
         }
 
-        /// <summary>P0-03a 黄泉路石板实例化（groundAt 可选，缺则高度为 0）。</summary>
+        /// <summary>黄泉路石板实例化（groundAt 可选，缺则高度为 0）。</summary>
         public static int ApplyPath(Transform root, Material mat, System.Func<float, float, float> groundAt)
         {
             Mesh slab = Load("SM_HQ_Path_01");
@@ -278,11 +278,11 @@ namespace DeadYet
                 mats.Add(Matrix4x4.TRS(GrayCoords.ToUnity(0, y, h), Quaternion.identity, Vector3.one));
             }
             Spawn(root, "SM_HQ_Path_Instances", slab, mat, mats, false);
-            Debug.Log("[DeadYet] P0-03a 黄泉路石板：实例 " + mats.Count + " 段");
+            Debug.Log("[DeadYet] 黄泉路石板：实例 " + mats.Count + " 段");
             return mats.Count;
         }
 
-        /// <summary>P0-03b 彼岸花实例（路两侧；groundAt 可选）。</summary>
+        /// <summary>彼岸花实例（路两侧；groundAt 可选）。</summary>
         public static int ApplyFlowers(Transform root, Material mat, System.Func<float, float, float> groundAt)
         {
             Mesh flower = Load("SM_HQ_Flower_01");
@@ -299,11 +299,11 @@ namespace DeadYet
                     float s = 0.85f + (seed % 100) / 100f * 0.4f;
                     float h = groundAt != null ? groundAt(dx, y) : 0f;
                     Vector3 pos = GrayCoords.ToUnity(dx, y, h);
-                    mats.Add(Matrix4x4.TRS(pos, Quaternion.Euler(0, (float)seed % 360f, 0), new Vector3(s, s, s)));
+                    mats.Add(Matrix4x4.TRS(pos, Quaternion.Euler(0, seed % 360f, 0), new Vector3(s, s, s)));
                 }
             }
             Spawn(root, "SM_HQ_Flower_Instances", flower, mat, mats, true);
-            Debug.Log("[DeadYet] P0-03b 彼岸花：实例 " + mats.Count + " 株");
+            Debug.Log("[DeadYet] 彼岸花：实例 " + mats.Count + " 株");
             return mats.Count;
         }
 

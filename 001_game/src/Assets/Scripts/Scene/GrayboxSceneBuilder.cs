@@ -6,7 +6,7 @@ using UnityEngine.Rendering;
 namespace DeadYet
 {
     // 灰盒数据 → Unity 场景体。
-    // P0：几何由此组件程序化生成（先保证可玩）。
+    // 几何由此组件程序化生成（先保证可玩）。
     public class GrayboxSceneBuilder
     {
         private readonly GrayboxData data;
@@ -16,7 +16,7 @@ namespace DeadYet
 
         /// Y 轴分块：把物体按 docY 分到块节点
         public const float ChunkSize = 40f;
-        public GrayboxSceneBuilder.BuildResult result;
+        public BuildResult result;
 
         private Transform ChunkParent(float docY)
         {
@@ -54,13 +54,13 @@ namespace DeadYet
                     float midZ = (p0.z + p1.z) / 2f;
                     float slope = alongZ / (p1.y - p0.y);
                     float thickness = seg.id == "GD_BASE" ? 2.4f : 1.6f;
-                    float widthX = (seg.xMin + seg.xMax) / 2f;
+                    float midX = (seg.xMin + seg.xMax) / 2f;
 
                     GameObject go = MakeCube(seg.material);
                     go.transform.SetParent(ChunkParent((seg.yMin + seg.yMax) / 2f), false);
                     // 表面几何（厚度作用在 docZ，不沿斜坡）
                     go.transform.localScale = new Vector3(seg.xMax - seg.xMin, thickness, alongDocY);
-                    go.transform.localPosition = GrayCoords.ToUnity(widthX, midDocY, midZ - thickness / 2f);
+                    go.transform.localPosition = GrayCoords.ToUnity(midX, midDocY, midZ - thickness / 2f);
                     go.transform.localRotation = Quaternion.Euler(Mathf.Atan(slope) * Mathf.Rad2Deg, 0, 0);
                     go.name = seg.id + (i > 0 ? "_" + i : string.Empty);
                 }
@@ -81,13 +81,13 @@ namespace DeadYet
                     if (!b.visible) pl.GetComponent<MeshRenderer>().enabled = false;
                     continue;
                 }
-                GameObject go2 = MakeCube(b.material);
-                go2.transform.SetParent(ChunkParent(b.pos.y), false);
-                go2.transform.localPosition = GrayCoords.ToUnity(b.pos);
+                GameObject go = MakeCube(b.material);
+                go.transform.SetParent(ChunkParent(b.pos.y), false);
+                go.transform.localPosition = GrayCoords.ToUnity(b.pos);
                 Vector3 scale = GrayCoords.ToUnitySize(b.size.ToVector3());
-                go2.transform.localScale = scale;
-                go2.name = b.id;
-                BoxCollider col = go2.GetComponent<BoxCollider>();
+                go.transform.localScale = scale;
+                go.name = b.id;
+                BoxCollider col = go.GetComponent<BoxCollider>();
                 if (!b.collider) UnityEngine.Object.Destroy(col);
                 else
                 {
@@ -96,12 +96,12 @@ namespace DeadYet
                     if (!b.enabled)
                         col.enabled = false;   // enabled=false 只关碰撞，不关渲染
                 }
-                if (!b.visible) go2.GetComponent<MeshRenderer>().enabled = false;
+                if (!b.visible) go.GetComponent<MeshRenderer>().enabled = false;
                 if (b.barrier)
                     // 调试盒：在盒体中心画（数据的 pos 即中心）
-                    result.debugBoxes.Add(new DebugBox { center = go2.transform.position, size = scale, id = b.id });
+                    result.debugBoxes.Add(new DebugBox { center = go.transform.position, size = scale, id = b.id });
                 // 城门门扇记录下来供动画使用
-                if (b.animated == "gateDoor") result.gateDoors.Add(new GateDoor { go = go2, baseY = go2.transform.position.y });
+                if (b.animated == "gateDoor") result.gateDoors.Add(new GateDoor { go = go, baseY = go.transform.position.y });
             }
 
             // ---------- 木桥栏杆 ----------
@@ -189,7 +189,7 @@ namespace DeadYet
             {
                 if (l.type == "ambient")
                 {
-                    RenderSettings.ambientMode = UnityEngine.Rendering.AmbientMode.Flat;
+                    RenderSettings.ambientMode = AmbientMode.Flat;
                     RenderSettings.ambientLight = l.color * Mathf.Max(0f, l.intensity);
                 }
                 else if (l.type == "directional")
@@ -244,7 +244,7 @@ namespace DeadYet
             }
             catch (Exception e)
             {
-                Debug.LogWarning("[DeadYet] P0 资产替换跳过：" + e.Message);
+                Debug.LogWarning("[DeadYet] 资产替换跳过：" + e.Message);
             }
             return result;
         }
@@ -290,8 +290,6 @@ namespace DeadYet
             return sh != null ? new Material(sh) { name = "GB_Template" } : null;
         }
 
-        private static Material GetTemplate() { return GetLitTemplate(); }
-
         /// 解析当前渲染管线的默认 Lit shader（URP/HDRP 下各不相同）
         public static Shader ResolveLitShader()
         {
@@ -312,7 +310,7 @@ namespace DeadYet
         private void BuildMaterials()
         {
             Shader litShader = ResolveLitShader();
-            Material template = GetTemplate();
+            Material template = GetLitTemplate();
 
             foreach (var kv in data.materials)
             {
@@ -334,8 +332,7 @@ namespace DeadYet
                 if (mat.HasProperty("_BaseColor")) mat.SetColor("_BaseColor", c);
                 else mat.color = c;
 
-                float roughness = md.roughness;
-                float smooth = 1f - roughness;
+                float smooth = 1f - md.roughness;
                 if (mat.HasProperty("_Metallic")) mat.SetFloat("_Metallic", md.metalness);
                 if (mat.HasProperty("_Glossiness")) mat.SetFloat("_Glossiness", smooth);      // Standard
                 if (mat.HasProperty("_Smoothness")) mat.SetFloat("_Smoothness", smooth);      // URP
@@ -369,10 +366,10 @@ namespace DeadYet
             if (mat.HasProperty("_Surface")) mat.SetFloat("_Surface", 1);   // URP Transparent
             if (mat.HasProperty("_Blend")) mat.SetFloat("_Blend", 0);       // Alpha
             mat.SetOverrideTag("RenderType", "Transparent");
-            mat.SetInt("_SrcBlend", (int)UnityEngine.Rendering.BlendMode.SrcAlpha);
-            mat.SetInt("_DstBlend", (int)UnityEngine.Rendering.BlendMode.OneMinusSrcAlpha);
+            mat.SetInt("_SrcBlend", (int)BlendMode.SrcAlpha);
+            mat.SetInt("_DstBlend", (int)BlendMode.OneMinusSrcAlpha);
             mat.SetInt("_ZWrite", 0);
-            mat.renderQueue = (int)UnityEngine.Rendering.RenderQueue.Transparent;
+            mat.renderQueue = (int)RenderQueue.Transparent;
         }
 
         private Material GetMat(string key)
@@ -395,8 +392,8 @@ namespace DeadYet
         }
 
         // BuildResult 辅助结构
-        public class GateDoor { public UnityEngine.GameObject go; public float baseY; }
-        public class DebugBox { public UnityEngine.Vector3 center, size; public string id; }
+        public class GateDoor { public GameObject go; public float baseY; }
+        public class DebugBox { public Vector3 center, size; public string id; }
         public class BuildResult
         {
             public Transform root;

@@ -166,7 +166,7 @@ namespace DeadYet
             float lx = Dead(Input.GetAxis("LookX"));
             float ly = Dead(Input.GetAxis("LookY"));
 
-            if (UnityEngine.Cursor.lockState == CursorLockMode.Locked)
+            if (Cursor.lockState == CursorLockMode.Locked)
             {
                 float mx = Input.GetAxis("Mouse X") * 10f;
                 float my = Input.GetAxis("Mouse Y") * 10f;

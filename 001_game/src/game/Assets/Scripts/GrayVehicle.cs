@@ -26,7 +26,7 @@ namespace DeadYet
         private readonly GrayWorld _world;
         private readonly GrayHud _hud;
         private float _bx, _by, _ft;
-        private bool[] _eddyHit = new bool[3];
+        private bool[] _eddyHit = new bool[EddyX.Length];
 
         public bool Active { get { return mode != "walk"; } }
 
