@@ -15,8 +15,8 @@ using UnityEngine;
 const float Frame = 1f / 60f;
 
 string root = AppContext.BaseDirectory;
-while (!Directory.Exists(Path.Combine(root, "001_game"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
-Application.dataPath = Path.Combine(root, "001_game", "src", "game", "Assets");
+while (!File.Exists(Path.Combine(root, "DeadYet.csproj"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
+Application.dataPath = Path.Combine(root, "DeadYet", "Assets");
 // One folder of saved settings for this tour, kept across its restarts.
 Application.persistentDataPath = args.Length > 2 ? args[2] : Path.Combine(Path.GetTempPath(), "DeadYet-play-" + Environment.ProcessId);
 

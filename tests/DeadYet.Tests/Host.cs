@@ -20,7 +20,7 @@ namespace DeadYet.Tests
         {
             PlayerLoop.Clear();
             Cursor.lockState = CursorLockMode.None;
-            Application.dataPath = Path.Combine(Root, "001_game", "src", "game", "Assets");
+            Application.dataPath = Path.Combine(Root, "DeadYet", "Assets");
             Application.persistentDataPath = NewDir();
         }
 
@@ -56,7 +56,7 @@ namespace DeadYet.Tests
         private static string FindRoot()
         {
             string d = AppContext.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(d, "001_game"))) d = Path.GetDirectoryName(d.TrimEnd(Path.DirectorySeparatorChar));
+            while (!File.Exists(Path.Combine(d, "DeadYet.csproj"))) d = Path.GetDirectoryName(d.TrimEnd(Path.DirectorySeparatorChar));
             return d;
         }
     }

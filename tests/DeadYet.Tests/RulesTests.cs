@@ -11,7 +11,7 @@ namespace DeadYet.Tests
     /// <summary>The rules the game's jobs rest on: the data files, ground and walls, triggers and quests.</summary>
     public class RulesTests
     {
-        private static string Streaming(string file) { return Path.Combine(Host.Root, "001_game", "src", "game", "Assets", "StreamingAssets", file); }
+        private static string Streaming(string file) { return Path.Combine(Host.Root, "DeadYet", "Assets", "StreamingAssets", file); }
 
         [Fact]
         public void GrayboxData_ReadsEachSection_WithItsDefaults()
