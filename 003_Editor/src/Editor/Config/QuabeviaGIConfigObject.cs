@@ -1,7 +1,7 @@
 namespace UnityEngine.QuabeviaGI
 {
     /// <summary>
-    /// ScriptisQuabeviaGIConfigObject.
+    /// QuabeviaGIConfigObject.
     /// </summary>
     [UnityEngine.Scripting.RequiredByNativeCodeAttribute]
     [UnityEngine.Bindings.NativeHeaderAttribute("Modules/QuabeviaGI/Public/QuabeviaGIConfig.h")]

@@ -1,7 +1,7 @@
 namespace UnityEngine.QuabeviaGI
 {
     /// <summary>
-    /// ScriptisQuabeviaGIManager.
+    /// QuabeviaGIManager.
     /// </summary>
     [UnityEngine.Scripting.UsedByNativeCodeAttribute]
     [UnityEngine.Bindings.NativeHeaderAttribute("Modules/QuabeviaGI/Public/QuabeviaGIManager.h")]

@@ -1,7 +1,7 @@
 namespace UnityEngine.QuabeviaGI
 {
     /// <summary>
-    /// ScriptisQuabeviaGIOption.
+    /// QuabeviaGIOption.
     /// </summary>
     [UnityEngine.Scripting.UsedByNativeCodeAttribute]
     [UnityEngine.Bindings.NativeHeaderAttribute("Modules/QuabeviaGI/Public/QuabeviaGIOptions.h")]
@@ -45,61 +45,61 @@ namespace UnityEngine.QuabeviaGI
         public extern static void SwitchFilteredOptionsStatus();
 
         /// <summary>
-        /// ScriptisQuabeviaGIOption.MarshalOptions.
+        /// QuabeviaGIOption.MarshalOptions.
         /// </summary>
         /// <returns>QuabeviaGIOption.</returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public extern static QuabeviaGIOption[] MarshalOptions();
         /// <summary>
-        /// ScriptisQuabeviaGIOption.MarshalVisualizeOptions.
+        /// QuabeviaGIOption.MarshalVisualizeOptions.
         /// </summary>
         /// <returns>QuabeviaGIOption.</returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public extern static QuabeviaGIOption[] MarshalVisualizeOptions();
 
         /// <summary>
-        /// ScriptisQuabeviaGIOption.SetVisualizeOption.
+        /// QuabeviaGIOption.SetVisualizeOption.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public extern static void SetVisualizeOption(int id, bool option);
         /// <summary>
-        /// ScriptisQuabeviaGIOption.GetVisualizeOption.
+        /// QuabeviaGIOption.GetVisualizeOption.
         /// </summary>
         /// <returns>bool.</returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public extern static bool GetVisualizeOption(int id);
 
         /// <summary>
-        /// ScriptisQuabeviaGIOption.SetBoolOption.
+        /// QuabeviaGIOption.SetBoolOption.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public extern static void SetBoolOption(int id, bool option);
         /// <summary>
-        /// ScriptisQuabeviaGIOption.GetBoolOption.
+        /// QuabeviaGIOption.GetBoolOption.
         /// </summary>
         /// <returns>bool.</returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public extern static bool GetBoolOption(int id);
 
         /// <summary>
-        /// ScriptisQuabeviaGIOption.SetIntOption.
+        /// QuabeviaGIOption.SetIntOption.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public extern static void SetIntOption(int id, int option);
         /// <summary>
-        /// ScriptisQuabeviaGIOption.GetIntOption.
+        /// QuabeviaGIOption.GetIntOption.
         /// </summary>
         /// <returns>int.</returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public extern static int GetIntOption(int id);
 
         /// <summary>
-        /// ScriptisQuabeviaGIOption.SetFloatOption.
+        /// QuabeviaGIOption.SetFloatOption.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public extern static void SetFloatOption(int id, float option);
         /// <summary>
-        /// ScriptisQuabeviaGIOption.GetFloatOption.
+        /// QuabeviaGIOption.GetFloatOption.
         /// </summary>
         /// <returns>float.</returns>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

@@ -1,7 +1,7 @@
 namespace UnityEngine.QuabeviaGI
 {
     /// <summary>
-    /// ScriptisQuabeviaGIForHDRP.
+    /// QuabeviaGIForHDRP.
     /// </summary>
     [UnityEngine.Scripting.UsedByNativeCodeAttribute]
     [UnityEngine.Bindings.NativeHeaderAttribute("Modules/QuabeviaGI/RenderPipeline/QuabeviaGIForHDRP.h")]

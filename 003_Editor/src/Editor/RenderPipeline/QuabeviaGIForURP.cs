@@ -1,7 +1,7 @@
 namespace UnityEngine.QuabeviaGI
 {
     /// <summary>
-    /// ScriptisQuabeviaGIForURP.
+    /// QuabeviaGIForURP.
     /// </summary>
     [UnityEngine.Scripting.UsedByNativeCodeAttribute]
     [UnityEngine.Bindings.NativeHeaderAttribute("Modules/QuabeviaGI/RenderPipeline/QuabeviaGIForURP.h")]
