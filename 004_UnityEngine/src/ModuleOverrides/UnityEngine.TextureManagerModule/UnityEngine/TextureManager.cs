@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using UnityEngine.Bindings;
-using UnityEngine;
-using UnityEngine.Scripting;
 
 namespace UnityEngine
 {
