@@ -228,9 +228,9 @@ namespace UnityEngine.Animations
         }
         
         // used in Direction mode only
-        public void SetDirectionInput(Vector3 LocomotionDirection, bool useGlobalSpace)
+        public void SetDirectionInput(Vector3 locomotionDirection, bool useGlobalSpace)
         {
-            SetDirectionInputInternal(ref m_Handle, LocomotionDirection, useGlobalSpace);
+            SetDirectionInputInternal(ref m_Handle, locomotionDirection, useGlobalSpace);
         }
         // used in Direction mode only
         public void SetLocomotionDirection(Vector3 locomotionDirection)
@@ -374,7 +374,7 @@ namespace UnityEngine.Animations
         
         [NativeThrows]
         private static extern void SetDirectionInputInternal(ref PlayableHandle handle,
-            Vector3 LocomotionDirection, bool useGlobalSpace);
+            Vector3 locomotionDirection, bool useGlobalSpace);
         [NativeThrows]
         private static extern void SetLocomotionDirectionInternal(ref PlayableHandle handle,
             Vector3 locomotionDirection);
