@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using UnityEngine;
 
 namespace UnityEngine.OpenHarmony
 {
@@ -195,7 +194,7 @@ namespace UnityEngine.OpenHarmony
             webviewInfo.x = leftMargin;
             webviewInfo.y = topMargin;
             webviewInfo.w = Screen.width - leftMargin - rightMargin;
-            webviewInfo.h = Screen.height - topMargin - bottomMargin;;
+            webviewInfo.h = Screen.height - topMargin - bottomMargin;
             isInfoDirty = true;
             SyncWebviewInfoToETS();
         }

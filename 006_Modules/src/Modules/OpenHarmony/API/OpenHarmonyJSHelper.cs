@@ -228,8 +228,8 @@ namespace UnityEngine
             var arrayType = 0;
             var elementCount = 0;
             ulong byteLength = 0;
-            ulong byteOffet = 0;
-            var arrayDataPointer = OpenHarmonyJSAPI.GetTypedArrayInfo(jsTypedArray, ref arrayType, ref byteLength, ref elementCount, ref byteOffet);
+            ulong byteOffset = 0;
+            var arrayDataPointer = OpenHarmonyJSAPI.GetTypedArrayInfo(jsTypedArray, ref arrayType, ref byteLength, ref elementCount, ref byteOffset);
 
             if (byteLength == 0)
                 return null;
@@ -238,35 +238,35 @@ namespace UnityEngine
             switch ((JSTypedArrayType)arrayType)
             {
                 case JSTypedArrayType.Int8Array:
-                    arr = JSTypedArrayToCSharpArray<sbyte>(arrayDataPointer, byteLength, elementCount, byteOffet);
+                    arr = JSTypedArrayToCSharpArray<sbyte>(arrayDataPointer, byteLength, elementCount, byteOffset);
                     break;
                 case JSTypedArrayType.Uint8Array:
                 case JSTypedArrayType.Uint8ClampedArray:
-                    arr = JSTypedArrayToCSharpArray<byte>(arrayDataPointer, byteLength, elementCount, byteOffet);
+                    arr = JSTypedArrayToCSharpArray<byte>(arrayDataPointer, byteLength, elementCount, byteOffset);
                     break;
                 case JSTypedArrayType.Int16Array:
-                    arr = JSTypedArrayToCSharpArray<short>(arrayDataPointer, byteLength, elementCount, byteOffet);
+                    arr = JSTypedArrayToCSharpArray<short>(arrayDataPointer, byteLength, elementCount, byteOffset);
                     break;
                 case JSTypedArrayType.Uint16Array:
-                    arr = JSTypedArrayToCSharpArray<ushort>(arrayDataPointer, byteLength, elementCount, byteOffet);
+                    arr = JSTypedArrayToCSharpArray<ushort>(arrayDataPointer, byteLength, elementCount, byteOffset);
                     break;
                 case JSTypedArrayType.Int32Array:
-                    arr = JSTypedArrayToCSharpArray<int>(arrayDataPointer, byteLength, elementCount, byteOffet);
+                    arr = JSTypedArrayToCSharpArray<int>(arrayDataPointer, byteLength, elementCount, byteOffset);
                     break;
                 case JSTypedArrayType.Uint32Array:
-                    arr = JSTypedArrayToCSharpArray<uint>(arrayDataPointer, byteLength, elementCount, byteOffet);
+                    arr = JSTypedArrayToCSharpArray<uint>(arrayDataPointer, byteLength, elementCount, byteOffset);
                     break;
                 case JSTypedArrayType.Float32Array:
-                    arr = JSTypedArrayToCSharpArray<float>(arrayDataPointer, byteLength, elementCount, byteOffet);
+                    arr = JSTypedArrayToCSharpArray<float>(arrayDataPointer, byteLength, elementCount, byteOffset);
                     break;
                 case JSTypedArrayType.Float64Array:
-                    arr = JSTypedArrayToCSharpArray<double>(arrayDataPointer, byteLength, elementCount, byteOffet);
+                    arr = JSTypedArrayToCSharpArray<double>(arrayDataPointer, byteLength, elementCount, byteOffset);
                     break;
                 case JSTypedArrayType.BigInt64Array:
-                    arr = JSTypedArrayToCSharpArray<long>(arrayDataPointer, byteLength, elementCount, byteOffet);
+                    arr = JSTypedArrayToCSharpArray<long>(arrayDataPointer, byteLength, elementCount, byteOffset);
                     break;
                 case JSTypedArrayType.BigUint64Array:
-                    arr = JSTypedArrayToCSharpArray<ulong>(arrayDataPointer, byteLength, elementCount, byteOffet);
+                    arr = JSTypedArrayToCSharpArray<ulong>(arrayDataPointer, byteLength, elementCount, byteOffset);
                     break;
                 default:
                     throw new Exception("OpenHarmonyJSHelper JSTypedArrayConvertToCSharpArray Failed! Unknow JSTypedArrayType '" + arrayType + "'");
@@ -274,10 +274,10 @@ namespace UnityEngine
 
             return arr;
         }
-        static FieldType[] JSTypedArrayToCSharpArray<FieldType>(IntPtr arrayBuffer, ulong byteLength, int elementCount, ulong byteOffet)
+        static FieldType[] JSTypedArrayToCSharpArray<FieldType>(IntPtr arrayBuffer, ulong byteLength, int elementCount, ulong byteOffset)
         {
             var bytes = new byte[(int)byteLength];
-            Marshal.Copy(arrayBuffer + (int)byteOffet, bytes, 0, bytes.Length);
+            Marshal.Copy(arrayBuffer + (int)byteOffset, bytes, 0, bytes.Length);
             var arr = new FieldType[elementCount];
             Buffer.BlockCopy(bytes, 0, arr, 0, bytes.Length);
 

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
 using UnityEngine.Networking;
-using System.Runtime.CompilerServices;
-using UnityEngine;
 
 namespace UnityEngine.OpenHarmony
 {
