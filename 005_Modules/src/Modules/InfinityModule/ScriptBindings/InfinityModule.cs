@@ -3,14 +3,9 @@ using UnityEngine.Bindings;
 namespace UnityEngine.Infinity
 {
 
-
-
     [NativeHeader("Modules/Infinity/ScriptBindings/Utils/InfinityCommon.h")]
     internal readonly struct InfinityMeshTriangleData
     {
-
-
-
 
         internal readonly float m_Area;
 
@@ -19,8 +14,6 @@ namespace UnityEngine.Infinity
         internal readonly int m_Indices2;
 
         internal readonly int m_ColorIndex;
-
-
 
         public int this[int i]
         {

@@ -8,11 +8,6 @@ using UnityEngine.Scripting;
 namespace UnityEngine.Infinity
 {
 
-
-
-
-
-
     [NativeHeader("Modules/Infinity/ScriptBindings/Utils/InfinityCommonBindings.h")]
     [NativeHeader("Modules/Infinity/ScriptBindings/Utils/InfinityCurve.h")]
     internal readonly struct IInfinityMinMaxCurve
@@ -126,11 +121,6 @@ namespace UnityEngine.Infinity
         }
     }
 
-
-
-
-
-
     [Serializable]
     [NativeType(CodegenOptions.Custom,
         Header = "Modules/Infinity/ScriptBindings/Utils/InfinityCurve.h",
@@ -197,9 +187,6 @@ namespace UnityEngine.Infinity
             m_CurveMin = minCurve;
             m_CurveMax = maxCurve;
         }
-
-
-
 
         // mode
         public InfinityCurveStateMode mode { get { return (InfinityCurveStateMode)m_Mode; } set { m_Mode = (int)value; } }

@@ -6,9 +6,6 @@ using UnityEngine.Scripting;
 namespace UnityEngine.Infinity
 {
 
-
-
-
     [NativeHeader("Modules/Infinity/ScriptBindings/Utils/InfinityGradient.h")]
     [NativeHeader("Modules/Infinity/ScriptBindings/Utils/InfinityCommonBindings.h")]
     internal readonly struct IInfinityMinMaxGradient
@@ -48,10 +45,6 @@ namespace UnityEngine.Infinity
             return m_Ptr;
         }
     }
-
-
-
-
 
     [Serializable]
     [NativeType(CodegenOptions.Custom,
@@ -117,8 +110,6 @@ namespace UnityEngine.Infinity
             m_GradientMax = maxGradient;
         }
 
-
-
         // mode
         public InfinityGradientStateMode mode { get { return (InfinityGradientStateMode)m_Mode; } set { m_Mode = (int)value; } }
 
@@ -126,7 +117,7 @@ namespace UnityEngine.Infinity
 
         public void SetMode(InfinityGradientStateMode stateMode) { m_Mode = (int)stateMode; }
 
-        // gradientMax - for use with single and random between two grdients
+        // gradientMax - for use with single and random between two gradients
         public Gradient gradientMax { get { return m_GradientMax; } set { m_GradientMax = value; } }
 
         // gradientMin - for use with random between two gradients
@@ -159,7 +150,7 @@ namespace UnityEngine.Infinity
 
         public Color GetColor() { return m_ColorMax; }
 
-        public void SetColor(Color SingleColor) { m_ColorMax = SingleColor; }
+        public void SetColor(Color singleColor) { m_ColorMax = singleColor; }
 
         // gradient - for use with gradient mode only
         public Gradient gradient { get { return m_GradientMax; } set { m_GradientMax = value; } }
@@ -172,17 +163,17 @@ namespace UnityEngine.Infinity
         public Color Evaluate(float time) { return Evaluate(time, 1.0f); }
         public Color Evaluate(float time, float lerpFactor)
         {
-            switch (m_Mode)
+            switch (mode)
             {
-                case 0: // Color mode
+                case InfinityGradientStateMode.Color:
                     return m_ColorMax;
-                case 2: // TwoColors mode
+                case InfinityGradientStateMode.TwoColors:
                     return Color.Lerp(m_ColorMin, m_ColorMax, lerpFactor);
-                case 3: // TwoGradients mode
+                case InfinityGradientStateMode.TwoGradients:
                     return Color.Lerp(m_GradientMin.Evaluate(time), m_GradientMax.Evaluate(time), lerpFactor);
-                case 4: // RandomColor Mode
+                case InfinityGradientStateMode.RandomColor:
                     return m_GradientMax.Evaluate(lerpFactor);
-                default: // Gradient mode
+                default: // InfinityGradientStateMode.Gradient
                     return m_GradientMax.Evaluate(time);
             }
         }

@@ -3,13 +3,6 @@ using UnityEngine.Bindings;
 namespace UnityEngine.Infinity
 {
 
-
-
-
-
-
-
-
     [NativeHeader("Modules/Infinity/ScriptBindings/Utils/InfinityGradient.h")]
     [NativeHeader("Modules/Infinity/ScriptBindings/Utils/InfinityCommonBindings.h")]
     internal struct IInfinityOptimizedGradient
@@ -60,10 +53,6 @@ namespace UnityEngine.Infinity
         internal readonly int m_Mode;
         internal readonly int m_ColorSpace;
     }
-
-
-
-
 
     [NativeHeader("Modules/Infinity/ScriptBindings/Utils/InfinityCommonBindings.h")]
     [NativeHeader("Modules/Infinity/ScriptBindings/Utils/InfinityCurve.h")]
