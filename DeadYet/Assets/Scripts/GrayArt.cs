@@ -49,12 +49,12 @@ namespace DeadYet
             go.transform.localPosition = GrayCoords.ToUnity(0f, 19f, 0f);
             go.AddComponent<MeshFilter>().sharedMesh = gate;
             var r = go.AddComponent<MeshRenderer>();
-            r.sharedMaterial = GrayMaterials.Get("stone");
+            r.sharedMaterial = GrayMaterials.Get(GrayMaterials.Stone);
 
             // 匾额 + 钩挂灵幡
-            AttachQuad(go.transform, "Plaque", GrayMaterials.Get("plaque"),
+            AttachQuad(go.transform, "Plaque", GrayMaterials.Get(GrayMaterials.Plaque),
                 GrayCoords.ToUnity(0f, 26.4f, 3.2f), new Vector2(5f, 1.8f));
-            Material cloth = GrayMaterials.Get("banner");
+            Material cloth = GrayMaterials.Get(GrayMaterials.Banner);
             AttachQuad(go.transform, "Banner_L", cloth,
                 GrayCoords.ToUnity(-6.4f, 23f, 3.3f), new Vector2(0.9f, 3.4f));
             AttachQuad(go.transform, "Banner_R", cloth,
@@ -83,8 +83,8 @@ namespace DeadYet
             m.uv = new[] { new Vector2(0, 0), new Vector2(1, 0), new Vector2(1, 1), new Vector2(0, 1) };
             m.RecalculateNormals();
             f.sharedMesh = m;
-            var rr = go.AddComponent<MeshRenderer>();
-            rr.sharedMaterial = mat;
+            var r = go.AddComponent<MeshRenderer>();
+            r.sharedMaterial = mat;
             return go;
         }
 
@@ -128,7 +128,7 @@ namespace DeadYet
                     go.transform.localPosition = GrayCoords.ToUnity(p.x, p.y, 0f);
                     go.AddComponent<MeshFilter>().sharedMesh = stone;
                     var r = go.AddComponent<MeshRenderer>();
-                    r.sharedMaterial = GrayMaterials.Get("stone");
+                    r.sharedMaterial = GrayMaterials.Get(GrayMaterials.Stone);
                 }
                 Debug.Log("[DeadYet] 石狮：已替换灰盒（" + stone.name + "）");
             }
@@ -146,9 +146,9 @@ namespace DeadYet
                 go.transform.localPosition = GrayCoords.ToUnity(-82f, -26f, 0f);
                 go.AddComponent<MeshFilter>().sharedMesh = arch;
                 var r = go.AddComponent<MeshRenderer>();
-                r.sharedMaterial = GrayMaterials.Get("wood");
+                r.sharedMaterial = GrayMaterials.Get(GrayMaterials.Wood);
                 // 匾额平面（ApplyGate 同款）
-                AttachQuad(go.transform, "Plaque", GrayMaterials.Get("plaque"),
+                AttachQuad(go.transform, "Plaque", GrayMaterials.Get(GrayMaterials.Plaque),
                     GrayCoords.ToUnity(-82f, -20.65f, 0.75f) - go.transform.localPosition, new Vector2(5f, 1.8f));
                 Debug.Log("[DeadYet] 牌坊：已替换灰盒（" + arch.name + "）");
             }
@@ -188,7 +188,7 @@ namespace DeadYet
             go.transform.localPosition = Vector3.zero;
             go.AddComponent<MeshFilter>().sharedMesh = m;
             var r = go.AddComponent<MeshRenderer>();
-            r.sharedMaterial = GrayMaterials.Get("cloth");
+            r.sharedMaterial = GrayMaterials.Get(GrayMaterials.Cloth);
             return true;
         }
 
@@ -209,12 +209,12 @@ namespace DeadYet
             go.transform.localPosition = GrayCoords.ToUnity(-6.75f, -14f, 0);
             go.AddComponent<MeshFilter>().sharedMesh = station;
             var r = go.AddComponent<MeshRenderer>();
-            r.sharedMaterial = GrayMaterials.Get("wood");
+            r.sharedMaterial = GrayMaterials.Get(GrayMaterials.Wood);
 
             Transform bench = FindChild(root, "STN_BENCH");
             if (bench != null) bench.gameObject.SetActive(false);
 
-            AttachQuad(go.transform, "Sign", GrayMaterials.Get("sign"),
+            AttachQuad(go.transform, "Sign", GrayMaterials.Get(GrayMaterials.Sign),
                 GrayCoords.ToUnity(0.9f, -12.4f, 2.6f), new Vector2(1.6f, 0.8f));
 
             Debug.Log("[DeadYet] 驿站：已替换灰盒（" + station.name + "）");
@@ -248,10 +248,10 @@ namespace DeadYet
                 if (name.StartsWith("SM_") || name.StartsWith("SK_")) continue; // 模型自带材质
                 Material m = null;
                 // 灯笼：发光；驿站：木；城隍/城门灰盒：石；旗/杆：布；其余不动
-                if (name.StartsWith("LMP_") || name.Contains("LANTERN")) m = GrayMaterials.Get("emissive");
-                else if (name.StartsWith("STN_")) m = GrayMaterials.Get("wood");
-                else if (name.StartsWith("CH_") || name.StartsWith("BLK_")) m = GrayMaterials.Get("stone");
-                else if (name.Contains("FLAG") || name.Contains("POLE")) m = GrayMaterials.Get("cloth");
+                if (name.StartsWith("LMP_") || name.Contains("LANTERN")) m = GrayMaterials.Get(GrayMaterials.Emissive);
+                else if (name.StartsWith("STN_")) m = GrayMaterials.Get(GrayMaterials.Wood);
+                else if (name.StartsWith("CH_") || name.StartsWith("BLK_")) m = GrayMaterials.Get(GrayMaterials.Stone);
+                else if (name.Contains("FLAG") || name.Contains("POLE")) m = GrayMaterials.Get(GrayMaterials.Cloth);
                 if (m == null) continue;
                 r.sharedMaterial = m;
                 applied++;
