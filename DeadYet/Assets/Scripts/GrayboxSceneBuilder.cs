@@ -81,13 +81,13 @@ namespace DeadYet
                     if (!b.visible) pl.GetComponent<MeshRenderer>().enabled = false;
                     continue;
                 }
-                GameObject go = MakeCube(b.material);
-                go.transform.SetParent(ChunkParent(b.pos.y), false);
-                go.transform.localPosition = GrayCoords.ToUnity(b.pos);
+                GameObject cube = MakeCube(b.material);
+                cube.transform.SetParent(ChunkParent(b.pos.y), false);
+                cube.transform.localPosition = GrayCoords.ToUnity(b.pos);
                 Vector3 scale = GrayCoords.ToUnitySize(b.size.ToVector3());
-                go.transform.localScale = scale;
-                go.name = b.id;
-                BoxCollider col = go.GetComponent<BoxCollider>();
+                cube.transform.localScale = scale;
+                cube.name = b.id;
+                BoxCollider col = cube.GetComponent<BoxCollider>();
                 if (!b.collider) UnityEngine.Object.Destroy(col);
                 else
                 {
@@ -96,12 +96,12 @@ namespace DeadYet
                     if (!b.enabled)
                         col.enabled = false;   // enabled=false 只关碰撞，不关渲染
                 }
-                if (!b.visible) go.GetComponent<MeshRenderer>().enabled = false;
+                if (!b.visible) cube.GetComponent<MeshRenderer>().enabled = false;
                 if (b.barrier)
                     // 调试盒：在盒体中心画（数据的 pos 即中心）
-                    result.debugBoxes.Add(new DebugBox { center = go.transform.position, size = scale, id = b.id });
+                    result.debugBoxes.Add(new DebugBox { center = cube.transform.position, size = scale, id = b.id });
                 // 城门门扇记录下来供动画使用
-                if (b.animated == "gateDoor") result.gateDoors.Add(new GateDoor { go = go, baseY = go.transform.position.y });
+                if (b.animated == "gateDoor") result.gateDoors.Add(new GateDoor { go = cube, baseY = cube.transform.position.y });
             }
 
             // ---------- 木桥栏杆 ----------
