@@ -86,10 +86,7 @@ namespace UnityEngine.OpenHarmony
                     }
                 }
 
-                // each reply answers the oldest request still waiting
-                var waiting = gallerySaveImages.GetInvocationList();
-                var callbacks = (Action<List<string>>)waiting[0];
-                gallerySaveImages = (Action<List<string>>?)Delegate.Combine(waiting[1..]);
+                var callbacks = TakeOldest(ref gallerySaveImages);
                 callbacks(paths);
 
                 return true;
@@ -100,10 +97,7 @@ namespace UnityEngine.OpenHarmony
                 if (gallerySaveImage == null)
                     return null;
 
-                // each reply answers the oldest request still waiting
-                var waiting = gallerySaveImage.GetInvocationList();
-                var callback = (Action<string>)waiting[0];
-                gallerySaveImage = (Action<string>?)Delegate.Combine(waiting[1..]);
+                var callback = TakeOldest(ref gallerySaveImage);
                 if (args[0].As<int>() != (int)GalleryOperationResult.Success)
                 {
                     Debug.LogError("Failed to save the image. Error msg: " + args[2].As<string>());
@@ -117,6 +111,14 @@ namespace UnityEngine.OpenHarmony
                 return true;
             }
             
+            // each reply answers the oldest request still waiting
+            private static T TakeOldest<T>(ref T? waiting) where T : Delegate
+            {
+                var requests = waiting!.GetInvocationList();
+                waiting = (T?)Delegate.Combine(requests[1..]);
+                return (T)requests[0];
+            }
+
             private static async Task<Texture2D?> LoadTextureAsync(string path)
             {
                 using (UnityWebRequest req = UnityWebRequestTexture.GetTexture("file://" + path))
