@@ -114,7 +114,6 @@ namespace UnityEngine.OpenHarmony
 				return;
 			
 			RequestUserPermissions(permissions, null);
-			return;
 		}
 
 		public static void RequestUserPermission(string permission, PermissionCallbacks callbacks)
