@@ -13,7 +13,7 @@ namespace UnityEngine
         [StaticAccessor("PreDownloadTextureAsync", StaticAccessorType.DoubleColon), NativeThrows]
         extern private static AsyncOperation PreDownloadTexture_Internal(UnityEngine.Object obj);
 
-        internal static  void GenerateWebStreamingDataInternal(string[] guids, bool doCleanup = true) { }
+        internal static void GenerateWebStreamingDataInternal(string[] guids, bool doCleanup = true) { }
 
         internal static void SetWebstreamingInternal(string[] textureGuids, string[] spriteatlasGuids, bool disable) { }
 
