@@ -43,7 +43,7 @@ namespace UnityEngine.Infinity
         public InfinityMinMaxCurve GetArcSpeed() { InfinityMinMaxCurve f; GetArcSpeed_Injected(ref this, out f); return f; }
         [MethodImpl(MethodImplOptions.InternalCall)] 
         extern static void SetArcSpeed_Injected(ref ShapeModule _unity_self, ref InfinityMinMaxCurve value);
-        public void SetArcSpeed(InfinityMinMaxCurve value) => SetArcSpeed_Injected(ref this,ref  value);
+        public void SetArcSpeed(InfinityMinMaxCurve value) => SetArcSpeed_Injected(ref this, ref value);
         public InfinityMinMaxCurve arcSpeed
         {
             get { return GetArcSpeed(); }
