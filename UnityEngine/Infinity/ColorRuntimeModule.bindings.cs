@@ -12,7 +12,7 @@ internal readonly struct IColorRuntimeModule
     [MarshalAs(UnmanagedType.U1)]
     readonly bool  m_detached;
 
-    internal bool IsValid() { return  m_data != IntPtr.Zero; }
+    internal bool IsValid() { return m_data != IntPtr.Zero; }
 }
 
 

@@ -252,7 +252,7 @@ internal readonly struct ICustomDataRuntimeModule
         [MarshalAs(UnmanagedType.U1)]
         readonly bool  m_detached;
 
-        internal bool IsValid() { return  m_data != IntPtr.Zero; }
+        internal bool IsValid() { return m_data != IntPtr.Zero; }
 }
 
 // This struct will make the bridge from the raw binary data pointed by the runtime to the one used in scripting

@@ -461,7 +461,7 @@ namespace UnityEngine.Infinity
 
         internal bool IsValid()
         {
-            return  m_data != IntPtr.Zero;
+            return m_data != IntPtr.Zero;
         }
     }
 }

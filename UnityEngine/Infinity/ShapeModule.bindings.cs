@@ -27,7 +27,7 @@ namespace UnityEngine.Infinity
         }
 
         [MethodImpl(MethodImplOptions.InternalCall)] 
-        extern static void GetRadiusSpeed_Injected(ref ShapeModule _unity_self,  out InfinityMinMaxCurve ret);
+        extern static void GetRadiusSpeed_Injected(ref ShapeModule _unity_self, out InfinityMinMaxCurve ret);
         public InfinityMinMaxCurve GetRadiusSpeed() { InfinityMinMaxCurve f; GetRadiusSpeed_Injected(ref this,out f); return f; }
         [MethodImpl(MethodImplOptions.InternalCall)] 
         extern static void SetRadiusSpeed_Injected(ref ShapeModule _unity_self, ref InfinityMinMaxCurve value);
@@ -39,7 +39,7 @@ namespace UnityEngine.Infinity
         }
 
         [MethodImpl(MethodImplOptions.InternalCall)] 
-        extern static void GetArcSpeed_Injected(ref ShapeModule _unity_self,  out InfinityMinMaxCurve ret);
+        extern static void GetArcSpeed_Injected(ref ShapeModule _unity_self, out InfinityMinMaxCurve ret);
         public InfinityMinMaxCurve GetArcSpeed() { InfinityMinMaxCurve f; GetArcSpeed_Injected(ref this, out f); return f; }
         [MethodImpl(MethodImplOptions.InternalCall)] 
         extern static void SetArcSpeed_Injected(ref ShapeModule _unity_self, ref InfinityMinMaxCurve value);
@@ -63,7 +63,7 @@ namespace UnityEngine.Infinity
         }
 
         [MethodImpl(MethodImplOptions.InternalCall)] 
-        extern static void GetBoxThickness_Injected(ref ShapeModule _unity_self,  out Vector3 ret);
+        extern static void GetBoxThickness_Injected(ref ShapeModule _unity_self, out Vector3 ret);
         public Vector3 GetBoxThickness() { Vector3 f; GetBoxThickness_Injected(ref this,out f); return f; }
         [MethodImpl(MethodImplOptions.InternalCall)] 
         extern static void SetBoxThickness_Injected(ref ShapeModule _unity_self, ref Vector3 value);
@@ -75,7 +75,7 @@ namespace UnityEngine.Infinity
         }
 
         [MethodImpl(MethodImplOptions.InternalCall)] 
-        extern static void GetPosition_Injected(ref ShapeModule _unity_self,  out Vector3 ret);
+        extern static void GetPosition_Injected(ref ShapeModule _unity_self, out Vector3 ret);
         public Vector3 GetPosition() { Vector3 f; GetPosition_Injected(ref this,out f); return f; }
         [MethodImpl(MethodImplOptions.InternalCall)] 
         extern static void SetPosition_Injected(ref ShapeModule _unity_self, ref Vector3 value);
