@@ -75,7 +75,6 @@ namespace UnityEngine.QuabeviaGI
         [UnityEngine.Bindings.StaticAccessorAttribute("QuabeviaGI::GIForHDRP", UnityEngine.Bindings.StaticAccessorType.DoubleColon)]
         public static extern RenderTexture GetTransparentSpecularIndirectTexture(Camera camera);
 
-
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         private static extern void Execute_Injected(ref ExecutionContextHDRP ectx);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

@@ -87,6 +87,5 @@ namespace UnityEngine.QuabeviaGI
         [UnityEngine.Bindings.NativeHeaderAttribute("Modules/QuabeviaGI/RenderPipeline/QuabeviaGIForURP.h")]
         [UnityEngine.Bindings.StaticAccessorAttribute("QuabeviaGI::GIForURP", UnityEngine.Bindings.StaticAccessorType.DoubleColon)]
         public extern static RenderTexture GetSkyboxCubemap();
-
     }
 }
