@@ -254,7 +254,7 @@ namespace DeadYet
             if (_cam == null || cameraScripted) return;
             Vector3 eyeUnity = GrayCoords.ToUnity(docX, docY, docZ + EyeHeight);
             Quaternion look = Quaternion.Euler(pitchDeg, yawDeg, 0f);
-            Vector3 back = look * Vector3.forward;
+            Vector3 forward = look * Vector3.forward;
 
             if (firstPerson)
             {
@@ -264,7 +264,7 @@ namespace DeadYet
             }
 
             float boomLen = 4.6f;
-            Vector3 target = eyeUnity - back * boomLen + Vector3.up * 0.35f;
+            Vector3 target = eyeUnity - forward * boomLen + Vector3.up * 0.35f;
             float groundZ = world != null ? world.GroundHeight(docX, docY) : 0f;
             if (target.y < groundZ + 0.3f) target.y = groundZ + 0.3f;
 
@@ -278,7 +278,7 @@ namespace DeadYet
                 float a = 1f - Mathf.Pow(0.0015f, Time.deltaTime);
                 _cam.transform.position = Vector3.Lerp(_cam.transform.position, target, a);
             }
-            _cam.transform.LookAt(eyeUnity + Vector3.up * 0.25f + back * 1.5f);
+            _cam.transform.LookAt(eyeUnity + Vector3.up * 0.25f + forward * 1.5f);
         }
     }
 }
