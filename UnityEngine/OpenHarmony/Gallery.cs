@@ -175,7 +175,6 @@ namespace UnityEngine.OpenHarmony
             imagesSelectorOpen = true;
             gallerySelectImagesCallback ??= new OpenHarmonyJSCallback(GalleryCallbacks.OnGallerySelectImages);
             m_GalleryManagerObj.Call("OpenImagesSelector", gallerySelectImagesCallback, maxPhotoSelectNumber, isPhotoTakingSupported, width, height);
-            return;
         }
 
 
@@ -204,7 +203,6 @@ namespace UnityEngine.OpenHarmony
             }
             gallerySaveImagesCallback ??= new OpenHarmonyJSCallback(GalleryCallbacks.OnGallerySaveImages);
             m_GalleryManagerObj.Call("SaveImages", gallerySaveImagesCallback, paths.ToArray());
-
         }
 
         /// <summary>
@@ -220,7 +218,6 @@ namespace UnityEngine.OpenHarmony
             var path = SaveTextureToFile(texture);
             gallerySaveImageCallback ??= new OpenHarmonyJSCallback(GalleryCallbacks.OnGallerySaveImage);
             m_GalleryManagerObj.Call("SaveImage", gallerySaveImageCallback, path);
-            return;
         }
 
         static string? SaveTextureToFile(Texture2D texture)
