@@ -1,4 +1,3 @@
-using System;
 using System.Runtime.CompilerServices;
 using UnityEngine.Bindings;
 
@@ -25,7 +24,7 @@ namespace UnityEngine
 
         internal static TextureMultiFormat GetPlatformOperationGroupSettingsInternal(int index) { return default; }
 
-        internal static String[] GetAllPlatformOperationNamesInternal() { return new string[0]; }
+        internal static string[] GetAllPlatformOperationNamesInternal() { return new string[0]; }
 
         public static AsyncOperation PreDownloadTextureAsync(GameObject go)
         {
