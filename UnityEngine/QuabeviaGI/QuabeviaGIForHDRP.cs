@@ -80,7 +80,7 @@ namespace UnityEngine.QuabeviaGI
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         private static extern void ExecuteTransparentSpecular_Injected(ref ExecutionContextHDRP ectx);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        private static extern void DrawFullScreenDebug_Injected(UnityEngine.RenderTexture renderTarget, ref ExecutionContextHDRP ectx);
+        private static extern void DrawFullScreenDebug_Injected(RenderTexture renderTarget, ref ExecutionContextHDRP ectx);
 
         /// <summary>
         /// Execute.
@@ -99,6 +99,6 @@ namespace UnityEngine.QuabeviaGI
         /// </summary>
         [UnityEngine.Bindings.NativeHeaderAttribute("Modules/QuabeviaGI/RenderPipeline/QuabeviaGIForHDRP.h")]
         [UnityEngine.Bindings.StaticAccessorAttribute("QuabeviaGI::GIForHDRP", UnityEngine.Bindings.StaticAccessorType.DoubleColon)]
-        public static void DrawFullScreenDebug(UnityEngine.RenderTexture renderTarget, ExecutionContextHDRP ectx) => DrawFullScreenDebug_Injected(renderTarget, ref ectx);
+        public static void DrawFullScreenDebug(RenderTexture renderTarget, ExecutionContextHDRP ectx) => DrawFullScreenDebug_Injected(renderTarget, ref ectx);
     }
 }

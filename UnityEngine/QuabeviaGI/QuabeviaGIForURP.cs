@@ -66,7 +66,7 @@ namespace UnityEngine.QuabeviaGI
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         private static extern void Execute_Injected(ref ExecutionContextURP ectx);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        private static extern void DrawFullScreenDebug_Injected(UnityEngine.RenderTexture renderTarget, ref ExecutionContextURP ectx);
+        private static extern void DrawFullScreenDebug_Injected(RenderTexture renderTarget, ref ExecutionContextURP ectx);
 
         /// <summary>
         /// Execute.
@@ -79,7 +79,7 @@ namespace UnityEngine.QuabeviaGI
         /// </summary>
         [UnityEngine.Bindings.NativeHeaderAttribute("Modules/QuabeviaGI/RenderPipeline/QuabeviaGIForURP.h")]
         [UnityEngine.Bindings.StaticAccessorAttribute("QuabeviaGI::GIForURP", UnityEngine.Bindings.StaticAccessorType.DoubleColon)]
-        public static void DrawFullScreenDebug(UnityEngine.RenderTexture renderTarget, ExecutionContextURP ectx) => DrawFullScreenDebug_Injected(renderTarget, ref ectx);
+        public static void DrawFullScreenDebug(RenderTexture renderTarget, ExecutionContextURP ectx) => DrawFullScreenDebug_Injected(renderTarget, ref ectx);
         /// <summary>
         /// Get the skybox cubemap.
         /// </summary>
