@@ -1,4 +1,3 @@
-using IntPtr = System.IntPtr;
 using System;
 using System.Runtime.InteropServices;
 using UnityEngine.Bindings;
@@ -15,7 +14,7 @@ internal readonly struct ITextureSheetAnimationRuntimeModule
 
     internal bool IsValid()
     {
-        return this.m_data != IntPtr.Zero;
+        return m_data != IntPtr.Zero;
     }
 }
 } // namespace UnityEngine.Infinity
