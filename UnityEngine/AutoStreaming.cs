@@ -1,4 +1,3 @@
-using System;
 using System.Runtime.CompilerServices;
 using UnityEngine.Bindings;
 
@@ -21,10 +20,10 @@ namespace UnityEngine
         [MethodImpl(MethodImplOptions.InternalCall)]
         [NativeThrows]
         [StaticAccessor("PreDownloadGOAsAssetAsync", StaticAccessorType.DoubleColon)]
-        static extern AsyncOperation PreDownloadGOAsAssetAsync_Internal(UnityEngine.Object obj);
+        static extern AsyncOperation PreDownloadGOAsAssetAsync_Internal(Object obj);
 
         public static string CustomCloudAssetsRoot =>
-            String.Format("{0}/CUS/", GetAutoStreamingUrlRoot());
+            string.Format("{0}/CUS/", GetAutoStreamingUrlRoot());
 
         public static AsyncOperation PreDownloadAsAssetAsync(GameObject go)
         {
