@@ -1,5 +1,5 @@
 using System;
-using System.Runtime.CompilerServices;
+using System.Collections.Generic;
 using UnityEngine.Bindings;
 using UnityEngine.Playables;
 using UnityEngine.Scripting;
@@ -225,7 +225,7 @@ namespace UnityEngine.Animations
             return GetHipsBoneInternal(ref m_Handle);
         }
 
-        public void SetFeet(System.Collections.Generic.List<StrideWarpingFootConfig> feet)
+        public void SetFeet(List<StrideWarpingFootConfig> feet)
         {
             if (feet == null)
                 throw new ArgumentNullException(nameof(feet));
@@ -233,7 +233,7 @@ namespace UnityEngine.Animations
             SetFeetInternal(ref m_Handle, feet);
         }
 
-        public void GetFeet(System.Collections.Generic.List<StrideWarpingFootConfig> feet)
+        public void GetFeet(List<StrideWarpingFootConfig> feet)
         {
             if (feet == null)
                 throw new ArgumentNullException(nameof(feet));
@@ -419,10 +419,10 @@ namespace UnityEngine.Animations
         static extern string GetHipsBoneInternal(ref PlayableHandle handle);
 
         [NativeThrows]
-        static extern void SetFeetInternal(ref PlayableHandle handle, System.Collections.Generic.List<StrideWarpingFootConfig> feet);
+        static extern void SetFeetInternal(ref PlayableHandle handle, List<StrideWarpingFootConfig> feet);
 
         [NativeThrows]
-        static extern void GetFeetInternal(ref PlayableHandle handle, System.Collections.Generic.List<StrideWarpingFootConfig> feet);
+        static extern void GetFeetInternal(ref PlayableHandle handle, List<StrideWarpingFootConfig> feet);
 
         [NativeThrows]
         static extern void SetHipsDownWeightInternal(ref PlayableHandle handle, float weight);
