@@ -27,8 +27,8 @@ namespace UnityEngine.Infinity
 
         internal bool enabled { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => m_Enabled; }
         internal IInfinityMinMaxCurve* x { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => (IInfinityMinMaxCurve*)m_Ptr; }
-        internal IInfinityMinMaxCurve* y { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => (IInfinityMinMaxCurve*)((IntPtr)m_Ptr + IInfinityMinMaxCurve.StructSize); }
-        internal IInfinityMinMaxCurve* z { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => (IInfinityMinMaxCurve*)((IntPtr)m_Ptr + IInfinityMinMaxCurve.StructSize * 2); }
+        internal IInfinityMinMaxCurve* y { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => (IInfinityMinMaxCurve*)(m_Ptr + IInfinityMinMaxCurve.StructSize); }
+        internal IInfinityMinMaxCurve* z { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => (IInfinityMinMaxCurve*)(m_Ptr + IInfinityMinMaxCurve.StructSize * 2); }
 
         internal bool worldSpace { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => m_WorldSpace; }
         internal bool randomized { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => m_Randomized; }

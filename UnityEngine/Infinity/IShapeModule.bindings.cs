@@ -62,7 +62,7 @@ namespace UnityEngine.Infinity
         internal float radiusValue { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => m_RadiusValue; }
         internal InfinityMultiModeValue radiusMode { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => m_RadiusMode; }
         internal float radiusSpread { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => m_RadiusSpread; }
-        internal IInfinityMinMaxCurve* radiusSpeed { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => (IInfinityMinMaxCurve*)(IntPtr)m_Ptr; }
+        internal IInfinityMinMaxCurve* radiusSpeed { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => (IInfinityMinMaxCurve*)m_Ptr; }
         internal float angle { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => m_Angle; }
         internal float length { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => m_Length; }
         internal float radiusThickness { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => m_RadiusThickness; }
@@ -71,7 +71,7 @@ namespace UnityEngine.Infinity
         internal float arcValue { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => m_ArcValue; }
         internal InfinityMultiModeValue arcMode { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => m_ArcMode; }
         internal float arcSpread { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => m_ArcSpread; }
-        internal IInfinityMinMaxCurve* arcSpeed { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => (IInfinityMinMaxCurve*)(IntPtr)((System.IntPtr)m_Ptr + (int)IInfinityMinMaxCurve.StructSize * 1); }
+        internal IInfinityMinMaxCurve* arcSpeed { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => (IInfinityMinMaxCurve*)(m_Ptr + IInfinityMinMaxCurve.StructSize * 1); }
         internal Vector3 position { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => m_Position; }
         internal Vector3 rotation { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => m_Rotation; }
         internal Vector3 scale { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => m_Scale; }
@@ -82,7 +82,7 @@ namespace UnityEngine.Infinity
         internal bool useMeshColors { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => m_UseMeshColors; }
         internal InfinityMultiModeValue meshMode { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => m_MeshMode; }
         internal float meshSpread { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => m_MeshSpread; }
-        internal IInfinityMinMaxCurve* meshSpeed { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => (IInfinityMinMaxCurve*)(IntPtr)((System.IntPtr)m_Ptr + (int)IInfinityMinMaxCurve.StructSize * 2); }
+        internal IInfinityMinMaxCurve* meshSpeed { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => (IInfinityMinMaxCurve*)(m_Ptr + IInfinityMinMaxCurve.StructSize * 2); }
         internal InfinityTextureChannel textureClipChannel { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => m_TextureClipChannel; }
         internal float textureClipThreshold { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => m_TextureClipThreshold; }
         internal bool textureColorAffectsParticles { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => m_TextureColorAffectsParticles; }
@@ -109,6 +109,6 @@ namespace UnityEngine.Infinity
 
         internal Texture2D texture { get => GetTexture( ); }
 
-        internal IShapeModule* GetModulePtr() { return (IShapeModule*)(IntPtr)m_Ptr; }
+        internal IShapeModule* GetModulePtr() { return (IShapeModule*)m_Ptr; }
     }
 }

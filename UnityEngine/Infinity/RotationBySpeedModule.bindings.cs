@@ -137,8 +137,8 @@ namespace UnityEngine.Infinity
         private readonly IntPtr m_Ptr;
 
         internal unsafe IInfinityMinMaxCurve* x { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => (IInfinityMinMaxCurve*)(void*)m_Ptr; }
-        internal unsafe IInfinityMinMaxCurve* y { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => (IInfinityMinMaxCurve*)(void*)((IntPtr)m_Ptr + IInfinityMinMaxCurve.StructSize); }
-        internal unsafe IInfinityMinMaxCurve* z { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => (IInfinityMinMaxCurve*)(void*)((IntPtr)m_Ptr + (IInfinityMinMaxCurve.StructSize * 2)); }
+        internal unsafe IInfinityMinMaxCurve* y { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => (IInfinityMinMaxCurve*)(void*)(m_Ptr + IInfinityMinMaxCurve.StructSize); }
+        internal unsafe IInfinityMinMaxCurve* z { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => (IInfinityMinMaxCurve*)(void*)(m_Ptr + (IInfinityMinMaxCurve.StructSize * 2)); }
         internal Vector2 range { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => m_Range; }
         internal Vector2 unlerp { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => m_UnLerp; }
         internal bool separateAxes { [MethodImpl(MethodImplOptions.AggressiveInlining)] get => m_SeparateAxes; }

@@ -316,7 +316,7 @@ internal readonly struct ITextureSheetAnimationModule
     internal InfinityAnimationGridType       animation       {[MethodImpl(MethodImplOptions.AggressiveInlining)]get { return m_Animation; }}
     internal InfinityAnimationRowMode        rowMode         {[MethodImpl(MethodImplOptions.AggressiveInlining)]get { return m_RowMode; }}
     internal unsafe IInfinityMinMaxCurve*    frameOverTime   {[MethodImpl(MethodImplOptions.AggressiveInlining)]get { return (IInfinityMinMaxCurve*)(void*)m_Ptr; }}
-    internal unsafe IInfinityMinMaxCurve*    startFrame      {[MethodImpl(MethodImplOptions.AggressiveInlining)]get { return (IInfinityMinMaxCurve*)(void*)((IntPtr)m_Ptr + IInfinityMinMaxCurve.StructSize); }}
+    internal unsafe IInfinityMinMaxCurve*    startFrame      {[MethodImpl(MethodImplOptions.AggressiveInlining)]get { return (IInfinityMinMaxCurve*)(void*)(m_Ptr + IInfinityMinMaxCurve.StructSize); }}
     internal Vector2                        speedRange      {[MethodImpl(MethodImplOptions.AggressiveInlining)]get { return m_SpeedRange; }}
     internal Vector2Int                     numTiles        {[MethodImpl(MethodImplOptions.AggressiveInlining)]get { return new Vector2Int(m_TileCountX, m_TileCountY); }}
     internal int                            rowIndex        {[MethodImpl(MethodImplOptions.AggressiveInlining)]get { return m_RowIndex; }}
