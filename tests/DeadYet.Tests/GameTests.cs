@@ -24,6 +24,14 @@ namespace DeadYet.Tests
             Assert.Equal((int)RenderQueue.Transparent, water.renderQueue);
             Assert.Equal(0.6f, water.color.a, 4);
             Assert.True(g.scene.materials["lantern"].IsKeywordEnabled("_EMISSION"));
+            // a sloped strip's pieces run from profile point to profile point: the bridge's two ramps meet at its crest
+            foreach (var (name, end) in new[] { ("GD_BRIDGE", -1f), ("GD_BRIDGE_1", 1f) })
+            {
+                Transform t = GameObject.Find(name).transform;
+                Vector3 crest = t.position + t.rotation * new Vector3(0, 0, end * t.localScale.z / 2);
+                Assert.Equal(-81f, crest.z, 3);
+                Assert.Equal(2f - 0.8f, crest.y, 3);     // the deck's profile, less half its thickness
+            }
             // the art layer over the graybox: the gate model in, the graybox tower hidden
             Assert.NotNull(GameObject.Find("SM_GM_Gate_01"));
             Assert.Null(GameObject.Find("BLK_GATE_TOWER"));
@@ -188,7 +196,11 @@ namespace DeadYet.Tests
             Host.Press(KeyCode.E);
             Assert.Equal("boat", g.vehicle.mode);
             Assert.False(p.controllable);
-            Host.Hold(0.5f, KeyCode.D);
+            Input.SetKey(KeyCode.D, true);
+            Input.SetAxis("Horizontal", 1f);            // the engine's Horizontal axis follows D as well
+            Host.Run(0.5f);
+            Input.SetKey(KeyCode.D, false);
+            Input.SetAxis("Horizontal", 0f);
             Assert.Equal(-5f, p.docX, 2);
             Host.Run(2.5f);                             // straight through the first eddy
             Assert.Equal(("boat", 88f), (g.vehicle.mode, p.stamina));
@@ -228,9 +240,9 @@ namespace DeadYet.Tests
 
             GraySettings.quality = "mid";
             Host.Press(KeyCode.G);
-            Assert.Equal(("high", 2f, 4, "高（细腻）"), (GraySettings.quality, ScalableBufferManager.widthScaleFactor, QualitySettings.antiAliasing, GraySettings.QualityName()));
+            Assert.Equal(("high", 1f, 4, "高（细腻）"), (GraySettings.quality, ScalableBufferManager.widthScaleFactor, QualitySettings.antiAliasing, GraySettings.QualityName()));
             GraySettings.CycleQuality();
-            Assert.Equal(("low", 0.75f, 0, "低（流畅）"), (GraySettings.quality, ScalableBufferManager.widthScaleFactor, QualitySettings.antiAliasing, GraySettings.QualityName()));
+            Assert.Equal(("low", 0.375f, 0, "低（流畅）"), (GraySettings.quality, ScalableBufferManager.widthScaleFactor, QualitySettings.antiAliasing, GraySettings.QualityName()));
             GraySettings.showKeys = false;
             GraySettings.Save();
 

@@ -49,7 +49,7 @@ namespace DeadYet
 
         public static void ApplyQuality()
         {
-            float scale = quality == "low" ? 0.75f : quality == "high" ? 2f : 1.25f;
+            float scale = quality == "low" ? 0.375f : quality == "high" ? 1f : 0.625f;
             ScalableBufferManager.ResizeBuffers(scale, scale);
             QualitySettings.antiAliasing = quality == "high" ? 4 : (quality == "low" ? 0 : 2);
         }

@@ -70,7 +70,7 @@ namespace DeadYet
             if (Input.GetKey(KeyCode.A) || Input.GetKey(KeyCode.LeftArrow)) dir -= 1f;
             if (Input.GetKey(KeyCode.D) || Input.GetKey(KeyCode.RightArrow)) dir += 1f;
             float ax = Input.GetAxis("Horizontal");
-            if (Mathf.Abs(ax) > 0.15f) dir += ax;
+            if (Mathf.Abs(ax) > 0.15f) dir = Mathf.Clamp(dir + ax, -1f, 1f);
             _bx = Mathf.Clamp(_bx + dir * Steer * dt, -XRange, XRange);
             _by -= Speed * dt;
             for (int i = 0; i < EddyX.Length; i++)

@@ -59,9 +59,9 @@ namespace DeadYet
                     GameObject go = MakeCube(seg.material);
                     go.transform.SetParent(ChunkParent((seg.yMin + seg.yMax) / 2f), false);
                     // 表面几何（厚度作用在 docZ，不沿斜坡）
-                    go.transform.localScale = new Vector3(seg.xMax - seg.xMin, thickness, alongDocY);
+                    go.transform.localScale = new Vector3(seg.xMax - seg.xMin, thickness, Mathf.Sqrt(alongDocY * alongDocY + alongZ * alongZ));
                     go.transform.localPosition = GrayCoords.ToUnity(midX, midDocY, midZ - thickness / 2f);
-                    go.transform.localRotation = Quaternion.Euler(Mathf.Atan(slope) * Mathf.Rad2Deg, 0, 0);
+                    go.transform.localRotation = Quaternion.Euler(-Mathf.Atan(slope) * Mathf.Rad2Deg, 0, 0);
                     go.name = seg.id + (i > 0 ? "_" + i : string.Empty);
                 }
             }
