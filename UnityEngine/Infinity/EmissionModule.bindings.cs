@@ -157,7 +157,7 @@ namespace UnityEngine.Infinity
         /// Push a new default data at the end, increase the container count by 1.
         /// </summary>
         public void PushNewBurstData() {
-            Debug.Assert(GetBurstCount() <= 6, "BurstData is limited to [0, 7].");
+            Debug.Assert(GetBurstCount() <= 7, "BurstData is limited to [0, 7].");
             Internal_PushNewBurstData();
         }
         /// <summary>
