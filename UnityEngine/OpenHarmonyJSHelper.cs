@@ -325,6 +325,21 @@ namespace UnityEngine
                 }
                 else if (eleType == typeof(long))
                     return OpenHarmonyJSAPI.ToInt64Array((long[])array);
+                else if (eleType == typeof(ushort))
+                {
+                    var intArray = Array.ConvertAll((ushort[])array, x => (int)x);
+                    return OpenHarmonyJSAPI.ToIntArray(intArray);
+                }
+                else if (eleType == typeof(uint))
+                {
+                    var doubleArray = Array.ConvertAll((uint[])array, x => (double)x);
+                    return OpenHarmonyJSAPI.ToDoubleArray(doubleArray);
+                }
+                else if (eleType == typeof(ulong))
+                {
+                    var longArray = Array.ConvertAll((ulong[])array, x => checked((long)x));
+                    return OpenHarmonyJSAPI.ToInt64Array(longArray);
+                }
                 else if (eleType == typeof(float))
                 {
                     var doubleArray = Array.ConvertAll((float[])array, x => (double)x);

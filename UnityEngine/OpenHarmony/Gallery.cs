@@ -45,6 +45,8 @@ namespace UnityEngine.OpenHarmony
                 if (gallerySelectImages == null)
                     return null;
                 
+                var callbacks = gallerySelectImages;
+                gallerySelectImages = null;
                 var texs = new List<Texture2D>();
                 for (int i = 0; i < args.Length / 3; i++)
                 {
@@ -59,8 +61,6 @@ namespace UnityEngine.OpenHarmony
                     }
                 }
 
-                var callbacks = gallerySelectImages;
-                gallerySelectImages = null;
                 callbacks(texs);
 
                 return true;

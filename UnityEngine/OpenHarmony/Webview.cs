@@ -303,7 +303,7 @@ namespace UnityEngine.OpenHarmony
                     State = WebviewState.Loading;
                 funcCall.Execute();
             }
-            isInfoDirty = false;
+            isFuncQueueDirty = false;
         }
         
         private static int GetAvailableIndex()

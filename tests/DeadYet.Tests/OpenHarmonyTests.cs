@@ -36,6 +36,9 @@ namespace DeadYet.Tests
             Assert.Equal(new[] { 0.5 }, ToCS(typeof(double[]), ToJS(new[] { 0.5f })));
             Assert.Equal(new[] { true, false }, ToCS(typeof(bool[]), ToJS(new[] { true, false })));
             Assert.Equal(new[] { long.MinValue, 5L }, ToCS(typeof(long[]), ToJS(new[] { long.MinValue, 5L })));
+            Assert.Equal(new ushort[] { 60000, 1 }, ToCS(typeof(ushort[]), ToJS(new ushort[] { 60000, 1 })));
+            Assert.Equal(new[] { 4000000000u, 1u }, ToCS(typeof(uint[]), ToJS(new[] { 4000000000u, 1u })));
+            Assert.Equal(new[] { long.MaxValue, 1L }, ToCS(typeof(long[]), ToJS(new[] { (ulong)long.MaxValue, 1ul })));  // JS bigints
             Assert.Equal(new[] { 'a', 'b' }, ToCS(typeof(char[]), ToJS(new[] { 'a', 'b' })));
             Assert.Equal(new[] { "x", "" }, ToCS(typeof(string[]), ToJS(new[] { "x", "" })));
             var objects = new[] { new OpenHarmonyJSObject(JS.CreateObject()), new OpenHarmonyJSObject(JS.CreateObject()) };
